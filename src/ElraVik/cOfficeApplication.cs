@@ -150,6 +150,31 @@ namespace ElraVik
             return returnVar;
         }
 
+        /// <summary>
+        /// Returns the running instance of the application, else a new one; Nothing when neither
+        /// can be had, so that the caller can say why.
+        /// </summary>
+        internal static object GetApplicationInstance(string sProgId)
+        {
+            object oApplication = null;
+            try
+            {
+                oApplication = Interaction.GetObject(null, sProgId);
+            }
+            catch (Exception)
+            {
+                try
+                {
+                    oApplication = Interaction.CreateObject(sProgId, "");
+                }
+                catch (Exception ex)
+                {
+                    mErrorHandling.WriteDebugInfo(sProgId + " - GetApplicationInstance: " + ex.Message);
+                }
+            }
+            return oApplication;
+        }
+
         internal void LoadApplicationData()
         {
             try

@@ -39,13 +39,15 @@ namespace ElraVik.DirectoryPaths
 
         #region PROGRAM FILES
         /// <summary>
-        /// Gets the program files directory
+        /// Gets the program files directory; where the system gives none, the ProgramFiles
+        /// variable that Windows sets to the same folder
         /// </summary>
         public static string ProgramFiles
         {
             get
             {
-                return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+                string sProgramFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+                return String.IsNullOrEmpty(sProgramFiles) ? Environment.GetEnvironmentVariable("ProgramFiles") : sProgramFiles;
             }
         }
         #endregion

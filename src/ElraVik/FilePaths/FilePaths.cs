@@ -41,11 +41,11 @@ namespace ElraVik.FilePaths
 		}
 
 		public static string LEAPScreenCapture {
-			get { return FileSystem.CombinePath(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).ToString(), My.MySettingsProperty.Settings.EnableLogging); }
+			get { return FileSystem.CombinePath(DirectoryPaths.DirectoryPaths.ProgramFiles, My.MySettingsProperty.Settings.EnableLogging); }
 		}
 
 		public static string LEAPDebugViewScriptPath {
-			get { return FileSystem.CombinePath(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).ToString(), My.MySettingsProperty.Settings.EnableLogging); }
+			get { return FileSystem.CombinePath(DirectoryPaths.DirectoryPaths.ProgramFiles, My.MySettingsProperty.Settings.EnableLogging); }
 		}
 
 		public static string LEAPPDFPrinterSetup {
