@@ -35,7 +35,8 @@ namespace ElraVik.Tests
             }
             else
             {
-                Run("mono", ".build/reg.exe import \"" + Path.Combine(Repository, "stubs", "machine.reg") + "\"");
+                // In this process, whose registry Mono keeps in memory
+                Assert.Equal(0, AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Folder, ".build", "reg.exe"), new[] { "import", Path.Combine(Repository, "stubs", "machine.reg") }));
             }
             Environment.CurrentDirectory = Folder;
             Environment.SetEnvironmentVariable("ProgramFiles", @"C:\Program Files");
