@@ -101,7 +101,7 @@ namespace ElraVik
                 this.UpdateTitle = oEntry.Title;
                 if (Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) != 0)
                 {
-                    this.KBArticle = this.UpdateTitle.Substring(Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) - 1, mMiscellaneous.IndexOfFirstNonNumber(this.UpdateTitle, Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) + 1) - Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary));
+                    this.KBArticle = this.UpdateTitle.Substring(Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) - 1, mMiscellaneous.IndexOfFirstNonNumber(this.UpdateTitle, Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) + 1) - Strings.InStr(this.UpdateTitle, "KB", CompareMethod.Binary) + 1);
                 }
                 this.SupportURL = oEntry.SupportUrl;
             }

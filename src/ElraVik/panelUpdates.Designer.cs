@@ -523,7 +523,7 @@ namespace ElraVik
             {
                 SetUpUpdatesListView();
                 FilterByDate();
-                dpFrom.Value = GetFirstDate();
+                dpFrom.Value = GetFirstDate().Date;
                 AddWindowsUpdatesToListView();
             }
             catch (Exception ex)

@@ -144,9 +144,9 @@ namespace ElraVik.WindowsUpdate
 
                 nTotalUpdates = oSearcher.GetTotalHistoryCount();
 
-                oHistoryEntryCollection = oSearcher.QueryHistory(1, nTotalUpdates);
+                oHistoryEntryCollection = oSearcher.QueryHistory(0, nTotalUpdates);
 
-                for (i = 1; i <= oHistoryEntryCollection.Count - 1; i++)
+                for (i = 0; i <= oHistoryEntryCollection.Count - 1; i++)
                 {
                     oHistoryEntry = oHistoryEntryCollection[i];
 
