@@ -39,6 +39,8 @@ namespace ElraVik.Tests
                 Assert.Equal(0, AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Folder, ".build", "reg.exe"), new[] { "import", Path.Combine(Repository, "stubs", "machine.reg") }));
             }
             Environment.CurrentDirectory = Folder;
+            if (Directory.Exists(Eml.Outbox))
+                Directory.Delete(Eml.Outbox, true);
             Environment.SetEnvironmentVariable("ProgramFiles", @"C:\Program Files");
             Environment.SetEnvironmentVariable("ELRAVIK_HOST", Path.Combine(Repository, "stubs", "host.xml"));
         }

@@ -118,7 +118,7 @@ namespace ElraVik.Tests
                 }
                 else
                 {
-                    OnDialog(oForm);
+                    oForm.BeginInvoke(new Action(() => OnDialog(oForm)));
                 }
             }
         }
