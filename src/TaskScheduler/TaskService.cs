@@ -158,6 +158,7 @@ namespace TaskScheduler
 	/// Every member is bound by DispId. DispId 0 is the default member, which is why DefaultMember
 	/// names TargetServer.
 	/// </summary>
+#if !STANDIN
 	[ComImport, DefaultMember("TargetServer"), Guid("0F87369F-A4E5-4CFC-BD3E-73E6154572DD"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TaskSchedulerClass : ITaskService, TaskScheduler
 	{
@@ -214,6 +215,7 @@ namespace TaskScheduler
 			get;
 		}
 	}
+#endif
 
 	[ComImport, Guid("F2A69DB7-DA2C-4352-9066-86FEE6DACAC9"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TaskHandlerPSClass : ITaskHandler, TaskHandlerPS

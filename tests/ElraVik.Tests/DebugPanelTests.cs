@@ -11,7 +11,8 @@ namespace ElraVik.Tests
 {
     public class DebugPanelTests
     {
-        private static readonly string[] CAPTURED = { "Events.txt", "OpenWordDocuments.txt", "RunningApps.txt", "ScreenCapture.bmp" };
+        private static readonly string[] CAPTURED = { "Events.txt", "OpenWordDocuments.txt", "Recent.log", "RunningApps.txt", "ScreenCapture.bmp" };
+        private static readonly string LOGGING = Path.Combine(Path.GetTempPath(), "LEAPDiagnosticsLogging");
         private static readonly string DEBUG = StandInMachine.Local(@"C:\Users\leap\AppData\Local\Temp\LEAP\Debug");
         private static string Shown(string sFile) => ElraVik.DirectoryPaths.DirectoryPaths.LEAPDebugDirectory.FullName + @"\" + sFile;
 
@@ -25,8 +26,13 @@ namespace ElraVik.Tests
 
         private static panelDebug Capture(fMain oMain)
         {
-            if (Directory.Exists(DEBUG))
-                Directory.Delete(DEBUG, true);
+            foreach (string sFolder in new[] { DEBUG, LOGGING })
+                if (Directory.Exists(sFolder))
+                    Directory.Delete(sFolder, true);
+            Directory.CreateDirectory(LOGGING);
+            File.WriteAllText(Path.Combine(LOGGING, "Recent.log"), "logged just now");
+            File.WriteAllText(Path.Combine(LOGGING, "Old.log"), "logged before");
+            File.SetLastWriteTime(Path.Combine(LOGGING, "Old.log"), DateTime.Now.AddMinutes(-6));
             oMain.optErrorCapture.Checked = true;
             panelDebug oPanel = Ui.Panel<panelDebug>(oMain);
             oPanel.Button1.PerformClick();

@@ -23,7 +23,13 @@ namespace ElraVik.Tests
 
         public static Ui Run(Action<Ui, fMain> oBody, Action oBeforeStart = null)
         {
-            return Session(oBeforeStart, oUi => My.MyApplication.Main(new string[0]), () =>
+            return Session(oBeforeStart, oUi =>
+            {
+                // Mono saves a setting that holds its default value as empty, and reads it back so
+                // in the next start of this process: the program's settings are not saved here.
+                My.MyProject.Application.SaveMySettingsOnExit = false;
+                My.MyApplication.Main(new string[0]);
+            }, () =>
             {
                 fMain oMain = Application.OpenForms.OfType<fMain>().FirstOrDefault();
                 return oMain != null && oMain.Visible && !Application.OpenForms.OfType<fSplashScreen>().Any(f => f.Visible) ? oMain : null;
