@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
 namespace Stubs
@@ -17,7 +18,7 @@ namespace Stubs
             string sPath = Environment.GetEnvironmentVariable("ELRAVIK_HOST");
             if (string.IsNullOrEmpty(sPath))
                 sPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "stubs", "host.xml");
-            return XDocument.Load(sPath).Root.Element(sPart);
+            return XDocument.Load(sPath).Root.Element(sPart) ?? throw new COMException(sPart + " is not on the stand-in machine.");
         }
 
         /// <summary>

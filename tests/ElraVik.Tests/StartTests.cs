@@ -20,5 +20,15 @@ namespace ElraVik.Tests
             Assert.Equal(8, oPanels.Select(p => p.GetType()).Distinct().Count());
             Assert.Empty(oUi.Messages);
         }
+    
+
+        [Fact]
+        public void WithoutWordTheStartSaysWhyTheProgramCannotBeUsed()
+        {
+            int iPanels = -1;
+            Ui oUi = Ui.Run((ui, main) => iPanels = main.SplitContainer1.Panel2.Controls.Count, () => StandInMachine.EditHost(h => h.Element("Word").Remove()));
+            Assert.Equal(0, iPanels);
+            Assert.Equal(new[] { "LEAP Documents Integration Diagnostics cannot be used because: \nWe could not create an instance of 'Microsoft Word" }, oUi.Messages);
+        }
     }
 }
