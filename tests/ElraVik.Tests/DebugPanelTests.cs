@@ -18,10 +18,8 @@ namespace ElraVik.Tests
 
         static DebugPanelTests()
         {
-            if (!EventLog.SourceExists("Fabrikam Sync"))
-                EventLog.CreateEventSource("Fabrikam Sync", "Application");
             for (int i = 0; i < 100; i++)
-                EventLog.WriteEntry("Fabrikam Sync", "Synchronised batch " + i, EventLogEntryType.Information);
+                EventsPanelTests.Write("Fabrikam Sync", "Application", "Synchronised batch " + i, EventLogEntryType.Information);
         }
 
         private static panelDebug Capture(fMain oMain)

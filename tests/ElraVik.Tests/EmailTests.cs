@@ -22,7 +22,7 @@ namespace ElraVik.Tests
             foreach (string sFact in new[] { "<h3>General Diagnostics</h3>", "64-bit Operating System", "LEAP Office Documents Client:  2.3.18.4", "Microsoft Word 2010 - 32 Bit",
                 "Macro Security settings are too high", "3.4.0.112 (Loaded: True)", "Microsoft Outlook 2010 - 32 Bit", "PROFILE_TEMP_Outlook (Exists: True)", "<td>Ready Status</td>" })
                 Assert.Contains(sFact, oMail.Html);
-            string sUpdates = oMail.Attachments.Single(a => a.Key.StartsWith("WindowsUpdatesData")).Value is byte[] oXml ? Encoding.UTF8.GetString(oXml) : null;
+            string sUpdates = Encoding.UTF8.GetString(oMail.Attachments.Single(a => a.Key.StartsWith("WindowsUpdatesData")).Value);
             Assert.Equal(5, XDocument.Parse(sUpdates.Trim('\uFEFF')).Root.Elements("WindowsUpdate").Count());
             Assert.Contains("Ready Status: True (Needs to be True)", Encoding.UTF8.GetString(oMail.Attachments.Single(a => a.Key.StartsWith("LEAPDiagnosticsText")).Value));
         }

@@ -18,7 +18,7 @@ namespace ElraVik.Tests
             Write("Disk", "System", "The disk has a bad block.", EventLogEntryType.Error);
         }
 
-        private static void Write(string sSource, string sLog, string sMessage, EventLogEntryType oType)
+        internal static void Write(string sSource, string sLog, string sMessage, EventLogEntryType oType)
         {
             if (!EventLog.SourceExists(sSource))
                 EventLog.CreateEventSource(sSource, sLog);
