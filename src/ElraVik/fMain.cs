@@ -715,18 +715,20 @@ namespace ElraVik
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
 		private void Button1_Click(object sender, EventArgs e)
 		{
-			fCherwell form = new fCherwell();
-			form.ShowDialog();
-			
-			if (!string.IsNullOrEmpty(form.CherwellIncidentID))
+			using (fCherwell form = new fCherwell())
 			{
-				if (SendLEAPDiagnosticsEmail(form.CherwellIncidentID) == FunctionResult.Success)
+				form.ShowDialog();
+				
+				if (!string.IsNullOrEmpty(form.CherwellIncidentID))
 				{
-					Interaction.MsgBox("System information has been attached to: " + form.CherwellIncidentID, MsgBoxStyle.Information, My.MyProject.Application.Info.CompanyName);
-				}
-				else
-				{
-					Interaction.MsgBox("System information failed to attach to: " + form.CherwellIncidentID, MsgBoxStyle.Exclamation, My.MyProject.Application.Info.CompanyName);
+					if (SendLEAPDiagnosticsEmail(form.CherwellIncidentID) == FunctionResult.Success)
+					{
+						Interaction.MsgBox("System information has been attached to: " + form.CherwellIncidentID, MsgBoxStyle.Information, My.MyProject.Application.Info.CompanyName);
+					}
+					else
+					{
+						Interaction.MsgBox("System information failed to attach to: " + form.CherwellIncidentID, MsgBoxStyle.Exclamation, My.MyProject.Application.Info.CompanyName);
+					}
 				}
 			}
 		}

@@ -140,22 +140,24 @@ namespace ElraVik
 
         private void Button3_Click(object sender, EventArgs e)
         {
-            var f = new fCherwell();
-            f.ShowDialog();
-
-            if (Operators.CompareString(f.CherwellIncidentID, "", false) != 0)
+            using (var f = new fCherwell())
             {
-                // Note- CHERWELL WILL NOT PROCESS THE EMAIL CORRECTLY UNLESS THE FILE IS ATTACHED AS A ZIP, NOT A FOLDER OF FILES IN EXPLORER
-                string LogCapturePath = System.IO.Path.Combine(ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath, "DebugData.zip");
+                f.ShowDialog();
 
-                // Send diagnostic data to LEAP
-                if (mEmailData.SendLEAPDebugDataMail(mDebug.FilesToExport(), true, LogCapturePath, f.CherwellIncidentID) == mDeclarations.FunctionResult.Success)
+                if (Operators.CompareString(f.CherwellIncidentID, "", false) != 0)
                 {
-                    Interaction.MsgBox("Diagnostics data has been emailed to " + My.MySettingsProperty.Settings.LEAPEmailAddress, MsgBoxStyle.Information, My.MyProject.Application.Info.CompanyName);
-                }
-                else
-                {
-                    Interaction.MsgBox("Diagnostics data email failed", MsgBoxStyle.Exclamation, My.MyProject.Application.Info.CompanyName);
+                    // Note- CHERWELL WILL NOT PROCESS THE EMAIL CORRECTLY UNLESS THE FILE IS ATTACHED AS A ZIP, NOT A FOLDER OF FILES IN EXPLORER
+                    string LogCapturePath = System.IO.Path.Combine(ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath, "DebugData.zip");
+
+                    // Send diagnostic data to LEAP
+                    if (mEmailData.SendLEAPDebugDataMail(mDebug.FilesToExport(), true, LogCapturePath, f.CherwellIncidentID) == mDeclarations.FunctionResult.Success)
+                    {
+                        Interaction.MsgBox("Diagnostics data has been emailed to " + My.MySettingsProperty.Settings.LEAPEmailAddress, MsgBoxStyle.Information, My.MyProject.Application.Info.CompanyName);
+                    }
+                    else
+                    {
+                        Interaction.MsgBox("Diagnostics data email failed", MsgBoxStyle.Exclamation, My.MyProject.Application.Info.CompanyName);
+                    }
                 }
             }
         }
