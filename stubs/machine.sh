@@ -47,5 +47,34 @@ winlink 'C:\Users\leap\AppData\Local\Temp\LEAP'
 winlink 'C:\Users\leap\AppData\Roaming\Microsoft\Word\STARTUP'
 winlink 'C:\Program Files\Microsoft Office\Office14\OUTLOOK.EXE'
 
+# The event log (MONO_EVENTLOG_TYPE=local:<machine>/EventLog), written once: Mono keeps an entry a
+# file, <log>/<index>.log, dated by its TimeGenerated line, and a folder a source. EntryType is
+# Error 1, Warning 2, Information 4.
+eventlog() { # LOG COUNT 'SOURCE|TYPE|MESSAGE'...: COUNT entries 3 hours apart up to now, the lines in turn
+  local log=$1 count=$2 i source type message
+  shift 2
+  for ((i = 1; i <= count; i++)); do
+    IFS='|' read -r source type message <<< "${@:(i - 1) % $# + 1:1}"
+    mkdir -p "EventLog/$log/$source"
+    printf 'InstanceID: 1000\nEntryType: %s\nSource: %s\nCategory: 0\nTimeGenerated: %s\nReplacementStrings: 1\n%s\0' \
+      "$type" "$source" "$(date -d "-$(((count - i) * 3)) hours" +%Y%m%d%H%M%S000)" "$message" > "EventLog/$log/$i.log"
+  done
+}
+if [ ! -d EventLog ]; then
+  eventlog Application 110 \
+    'LEAP Word|1|The template LEAP03Automation.dotm could not be loaded.' \
+    'Fabrikam Backup|4|The backup finished.' \
+    'LEAP Office|2|The matter list is out of date.' \
+    'MsiInstaller|4|Product: Microsoft Office 2010 - Update installed.' \
+    'LEAPOutlook|1|The email could not be saved to the matter.' \
+    'Fabrikam Backup|1|The backup did not finish.' \
+    'LEAP Office Automation|4|Outlook integration started.' \
+    'Application Error|2|WINWORD.EXE stopped responding.'
+  eventlog System 6 \
+    'Disk|1|The device has a bad block.' \
+    'Service Control Manager|4|The Windows Update service entered the running state.' \
+    'Tcpip|2|The network address is in use by another machine.'
+fi
+
 [ -f .build/reg.exe ] || mcs -nologo -out:.build/reg.exe "$stubs/reg/reg.cs"
 mono .build/reg.exe import "$stubs/machine.reg"
