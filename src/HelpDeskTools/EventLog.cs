@@ -9,7 +9,7 @@ namespace HelpDeskTools
 		public Result WriteEventLogToFile(string sPath, string LogName, int NumberOfItems)
 		{
 			Result ret = Result.Success;
-			System.Diagnostics.EventLog log;
+			System.Diagnostics.EventLog log = null;
 
 			try
 			{
@@ -26,7 +26,7 @@ namespace HelpDeskTools
 
 					//Process all collected data
 
-					for (int i = 1; i <= NumberOfItems; i++)
+					for (int i = 1; i <= System.Math.Min(NumberOfItems, log.Entries.Count); i++)
 					{
 
 						//get the log entry
@@ -51,6 +51,8 @@ namespace HelpDeskTools
 			}
 			finally
 			{
+				if (log != null)
+					log.Dispose();
 				log = null;
 			}
 

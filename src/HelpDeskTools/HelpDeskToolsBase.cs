@@ -14,7 +14,7 @@ namespace HelpDeskTools
 
 			string DirectoryPath = Path.GetDirectoryName(FilePath);
 
-			if (!Directory.Exists(DirectoryPath))
+			if (DirectoryPath != "" && !Directory.Exists(DirectoryPath))
 				throw new Exception("HelpDeskToolsBase.NewTextStream() Path does not exist " + FilePath);
 
 

@@ -63,6 +63,7 @@ namespace HelpDeskTools
 						sInput = string.Format("{0}{1}{2}{3}{4}{5}", Environment.NewLine, Environment.NewLine + " Window Title: " + cProcess.MainWindowTitle.ToString(), Environment.NewLine + " Process Name:" + cProcess.ProcessName.ToString(), (Environment.NewLine + " Window Handle:") + cProcess.MainWindowHandle.ToString(), (Environment.NewLine + " Memory Allocation:") + cProcess.PrivateMemorySize64.ToString(), Environment.NewLine + " Start Time:  " + GetStartTime(cProcess));
 						ApplicationList.Add(sInput);
 					}
+					cProcess.Dispose();
 
 				}
 

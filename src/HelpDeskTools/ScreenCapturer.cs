@@ -28,6 +28,8 @@ namespace HelpDeskTools
             }
             finally
             {
+                if (_canvas != null)
+                    _canvas.Dispose();
                 _canvas = null;
             }
 

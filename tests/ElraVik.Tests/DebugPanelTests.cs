@@ -60,6 +60,19 @@ namespace ElraVik.Tests
         }
 
         [Fact]
+        public void TheEventsFileTakesTheWholeLogWhenItHoldsFewerEntriesThanAsked()
+        {
+            EventsPanelTests.Write("Disk", "System", "The disk has a bad block.", EventLogEntryType.Error);
+            string sFile = Path.Combine(Path.GetTempPath(), "SystemEvents.txt");
+            int iEntries;
+            using (EventLog oLog = new EventLog("System"))
+                iEntries = oLog.Entries.Count;
+            Assert.InRange(iEntries, 1, 99);
+            Assert.Equal(HelpDeskTools.Result.Success, new HelpDeskTools.EventLog().WriteEventLogToFile(sFile, "System", 100));
+            Assert.Equal(iEntries, File.ReadAllLines(sFile).Count(l => l.StartsWith("Source: ")));
+        }
+
+        [Fact]
         public void EmailSendsTheCapturedDataZipped()
         {
             Ui oUi = Ui.Run((ui, main) => Capture(main).Button2.PerformClick());
