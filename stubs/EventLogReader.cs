@@ -30,7 +30,7 @@ namespace System.Diagnostics.Eventing.Reader
         }
     }
 
-    public class EventLogReader
+    public class EventLogReader : IDisposable
     {
         private readonly Queue<EventRecord> m_oRecords = new Queue<EventRecord>();
 
@@ -53,9 +53,14 @@ namespace System.Diagnostics.Eventing.Reader
         /// The next entry that matches, or null after the last.
         /// </summary>
         public EventRecord ReadEvent() => m_oRecords.Count > 0 ? m_oRecords.Dequeue() : null;
+
+        // The entries are read whole when the reader is made: no log stays open.
+        public void Dispose()
+        {
+        }
     }
 
-    public class EventRecord
+    public class EventRecord : IDisposable
     {
         private static readonly XNamespace m_oEvent = "http://schemas.microsoft.com/win/2004/08/events/event";
         private readonly EventLogEntry m_oEntry;
@@ -86,5 +91,9 @@ namespace System.Diagnostics.Eventing.Reader
         public string ToXml() => Event(m_oEvent, m_oEntry.TimeGenerated.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffffffZ")).ToString(SaveOptions.DisableFormatting);
 
         public string FormatDescription() => m_oEntry.Message;
+
+        public void Dispose()
+        {
+        }
     }
 }

@@ -47,13 +47,13 @@ namespace ElraVik
                 if (mDebug.ExportProcesses() == mDeclarations.FunctionResult.Success)
                 {
                     PicBoxProcesses.Image = My.Resources.Images.OK;
-                    PicBoxScreenShot.Enabled = true;
+                    PicBoxProcesses.Enabled = true;
                     lblProcessPath.Text = LEAPDebugDirectory.FullName + @"\RunningApps.txt";
                 }
                 else
                 {
                     PicBoxProcesses.Image = My.Resources.Images.Cancel;
-                    PicBoxScreenShot.Enabled = true;
+                    PicBoxProcesses.Enabled = true;
                     lblProcessPath.Text = "";
                 }
 

@@ -23,7 +23,7 @@ namespace ElraVik
 
             sLogTypes = new object[] { "Application", "System" };
             loaded = false;
-            strEvents = new object[] { "Information", "Critical", "Error", "Warning", "Information" };
+            strEvents = new object[] { "Information", "Critical", "Error", "Warning", "Information", "Verbose" };
             var levelHeader = new ColumnHeader();
             levelHeader.Name = "chLevel";
             levelHeader.Text = "Level";
@@ -811,7 +811,7 @@ namespace ElraVik
                 else
                     sWHERE = " TimeCreated[";
                 strTo = "'" + Strings.Format(dpFrom.Value, "yyyy-MM-dd") + "T00:00:00.000Z'";
-                strFormat = "'" + Strings.Format(dpTo.Value, "yyyy-MM-dd") + "T00:00:00.000Z'";
+                strFormat = "'" + Strings.Format(dpTo.Value, "yyyy-MM-dd") + "T23:59:59.999Z'";
                 sWHERE = sWHERE + "@SystemTime&gt;=" + strTo + " and @SystemTime&lt;=" + strFormat;
                 sReturn = sReturn + sWHERE + "]";
                 bRet = true;
@@ -847,6 +847,8 @@ namespace ElraVik
                 sReturn = sReturn + sWHERE + strFormat + "]";
             }
             sReturn = sReturn + "]] </Select>";
+            if (!bRet && !chkDisplayLEAPOnly.Checked)
+                sReturn = "<Select Path=\"" + cmboLogType.Text + "\">*</Select>";
             return sReturn;
         }
 
@@ -867,6 +869,8 @@ namespace ElraVik
             }
             finally
             {
+                if (oEvntRadr != null)
+                    oEvntRadr.Dispose();
                 oEvntRadr = null;
                 objQuery = null;
             }
@@ -965,6 +969,7 @@ namespace ElraVik
                     }
                     item.SubItems.Add(sDesc);
                     items.Add(item);
+                    evtLogs.Dispose();
                     evtLogs = LogReader.ReadEvent();
                 }
                 lvWindowsEvents.Items.AddRange(items.ToArray());

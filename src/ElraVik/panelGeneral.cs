@@ -76,7 +76,11 @@ namespace ElraVik
 
 		private void llLEAPTempPath_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start(llLEAPTempPath.Text);
+			try {
+				Process.Start(llLEAPTempPath.Text);
+			} catch (Exception ex) {
+				mErrorHandling.ErrorHandler(ex, true);
+			}
 		}
 
 		private void pbTempPath_Click(object sender, EventArgs e)

@@ -643,7 +643,7 @@ namespace ElraVik
         /// <remarks></remarks>
         private void chxDisplayAllUpdates_CheckedChanged(object sender, EventArgs e)
         {
-            AddWindowsUpdatesToListView();
+            AddWindowsUpdatesToListView(txtSearch.Text != SEARCH_TEXT);
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace ElraVik
         /// <remarks></remarks>
         private void dpFrom_ValueChanged(object sender, EventArgs e)
         {
-            AddWindowsUpdatesToListView();
+            AddWindowsUpdatesToListView(txtSearch.Text != SEARCH_TEXT);
         }
 
         /// <summary>
@@ -665,7 +665,7 @@ namespace ElraVik
         /// <remarks></remarks>
         private void dpTo_ValueChanged(object sender, EventArgs e)
         {
-            AddWindowsUpdatesToListView();
+            AddWindowsUpdatesToListView(txtSearch.Text != SEARCH_TEXT);
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace ElraVik
         {
             FilterByDate();
             // Add Windows Updates with timespan filter
-            AddWindowsUpdatesToListView();
+            AddWindowsUpdatesToListView(txtSearch.Text != SEARCH_TEXT);
         }
 
         /// <summary>
@@ -752,13 +752,14 @@ namespace ElraVik
                     return retval;
                 }
 
-                var withBlock = lvWindowsUpdates.Groups.Cast<ListViewGroup>().Where(oRecord => oRecord.Header == sDisplayName).FirstOrDefault();
+                var withBlock = lvWindowsUpdates.Groups.Cast<ListViewGroup>().Where(oRecord => oRecord.Name == sDisplayName).FirstOrDefault();
                 if (!Information.IsNothing(withBlock))
                 {
                     return withBlock;
                 }
 
                 retval.Header = sDisplayName;
+                retval.Name = sDisplayName;
                 lvWindowsUpdates.Groups.Add(retval);
             }
             catch (Exception ex)
@@ -777,7 +778,7 @@ namespace ElraVik
             try
             {
                 foreach (ListViewGroup group in lvWindowsUpdates.Groups)
-                    group.Header = $"{group.Header} ({group.Items.Count})";
+                    group.Header = $"{group.Name} ({group.Items.Count})";
             }
             catch (Exception ex)
             {

@@ -59,7 +59,7 @@ namespace ElraVik.Tests
                 oPanel.dpTo.Value = DateTime.Today.AddDays(-1);
                 oPanel.Button1.PerformClick();
                 Assert.Empty(Rows(oPanel));
-                oPanel.dpTo.Value = DateTime.Today.AddDays(1);
+                oPanel.dpFrom.Value = oPanel.dpTo.Value = DateTime.Today;
                 oPanel.Button1.PerformClick();
                 Assert.NotEmpty(Rows(oPanel));
 
@@ -136,7 +136,7 @@ namespace ElraVik.Tests
                 oQueries = new[] { sLevels, sDates, sSource, oBuildQuery() };
             });
             Assert.Equal("<Select Path=\"Application\">*[System[(Level=2 or Level=3)]] </Select>", oQueries[0]);
-            Assert.Equal("<Select Path=\"Application\">*[System[(Level=2 or Level=3) and TimeCreated[@SystemTime&gt;='2024-03-01T00:00:00.000Z' and @SystemTime&lt;='2024-03-31T00:00:00.000Z']]] </Select>", oQueries[1]);
+            Assert.Equal("<Select Path=\"Application\">*[System[(Level=2 or Level=3) and TimeCreated[@SystemTime&gt;='2024-03-01T00:00:00.000Z' and @SystemTime&lt;='2024-03-31T23:59:59.999Z']]] </Select>", oQueries[1]);
             Assert.EndsWith(" and Provider[@Name='OBrien Backup']]] </Select>", oQueries[2]);
             Assert.Equal("<Select Path=\"Application\">*[System[Provider[" + string.Join(" or ", mDeclarations.LEAP_ERROR_SOURCE.Select(s => "@Name='" + s + "'")) + "]]] </Select>", oQueries[3]);
         }

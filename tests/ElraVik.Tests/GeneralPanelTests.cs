@@ -33,8 +33,10 @@ namespace ElraVik.Tests
                 Assert.Equal(@"C:\Users\leap\Temp\Missing", oPanel.llLEAPTempPath.Text);
                 Assert.True(oPanel.pbTempPath.Enabled);
                 Ui.Click(oPanel.pbTempPath);
+                Ui.ClickLink(oPanel.llLEAPTempPath);
             }, () => Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\LEAP Legal Software", "TempFilePath", @"C:\Users\leap\Temp\Missing"));
-            Assert.Contains("The LEAP Temp Path does not exist", oUi.Messages);
+            Assert.Equal("The LEAP Temp Path does not exist", oUi.Messages[0]);
+            Assert.Equal(2, oUi.Messages.Count);
         }
 
         [Fact]

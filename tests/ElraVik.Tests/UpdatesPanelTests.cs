@@ -9,7 +9,7 @@ namespace ElraVik.Tests
     {
         private static string[] Titles(panelUpdates oPanel) => oPanel.lvWindowsUpdates.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
 
-        private static string[] Groups(panelUpdates oPanel) => oPanel.lvWindowsUpdates.Groups.Cast<ListViewGroup>().Where(g => g.Items.Count > 0).Select(g => g.Header).OrderBy(h => h).ToArray();
+        private static string[] Groups(panelUpdates oPanel) => oPanel.lvWindowsUpdates.Groups.Cast<ListViewGroup>().Select(g => g.Header).OrderBy(h => h).ToArray();
 
         private static panelUpdates Open(fMain oMain)
         {
@@ -35,6 +35,9 @@ namespace ElraVik.Tests
                 oPanel.chxDisplayAllUpdates.Checked = true;
                 Assert.Equal(5, Titles(oPanel).Length);
                 Assert.Equal(new[] { "Microsoft Office Professional Plus 2010 (2)", "Microsoft Outlook 2010 (1)", "Microsoft Windows (2)" }, Groups(oPanel));
+
+                oPanel.chxDisplayAllUpdates.Checked = false;
+                Assert.Equal(new[] { "Microsoft Office Professional Plus 2010 (2)", "Microsoft Outlook 2010 (1)", "Microsoft Windows (0)" }, Groups(oPanel));
             });
             Assert.Empty(oUi.Messages);
         }
@@ -68,6 +71,9 @@ namespace ElraVik.Tests
                 Assert.Equal("", oPanel.txtSearch.Text);
                 oPanel.txtSearch.Text = "microsoft WORD";
                 Assert.Equal(new[] { "Update for Microsoft Word 2010 (KB2553140) 32-Bit Edition" }, Titles(oPanel));
+                oPanel.chxDisplayAllUpdates.Checked = true;
+                Assert.Equal(new[] { "Update for Microsoft Word 2010 (KB2553140) 32-Bit Edition" }, Titles(oPanel));
+                oPanel.chxDisplayAllUpdates.Checked = false;
                 oPanel.txtSearch.Text = "";
                 Ui.Raise(oPanel.txtSearch, "OnLeave", EventArgs.Empty);
                 Assert.Equal("Search Updates ...", oPanel.txtSearch.Text);
