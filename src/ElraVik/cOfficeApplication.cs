@@ -180,8 +180,8 @@ namespace ElraVik
             try
             {
                 FailiureMessages = new List<string>();
-                this.MSOfficeBitness = GetMSOfficeBitness();
                 this.Version = SetMicrosftApplicationVersion();
+                this.MSOfficeBitness = GetMSOfficeBitness();
                 GetAddins();
                 if (this.ApplicationType == OfficeApplication.Word)
                 {
@@ -238,7 +238,7 @@ namespace ElraVik
             try
             {
 
-                if (Operators.CompareString(this.MSOfficeBitness, "64", false) == 0)
+                if (Operators.CompareString(this.MSOfficeBitness, mMiscellaneous.EnumDescription(OfficeBitness.Bit64), false) == 0)
                 {
                     FailiureMessages.Add("This version of Microsoft Office is 64-bit");
 
@@ -289,7 +289,7 @@ namespace ElraVik
             {
                 if (this.Version == OfficeVersion.Office2010)
                 {
-                    Outlook = ElraVik.My.ApplicationSettings.ApplicationSettings.OfficeApplications.Where(oRecord => oRecord.ApplicationType == OfficeApplication.Outlook).FirstOrDefault().Application;
+                    Outlook = GetApplicationInstance("Outlook.Application");
                     
                     if(Outlook == null)
                     {

@@ -9,7 +9,7 @@ namespace ElraVik
     {
         public static mDeclarations.FunctionResult CaptureScreen()
         {
-            double dLastOpacity = default(double);
+            var oOpacities = new System.Collections.Generic.Dictionary<System.Windows.Forms.Form, double>();
             mDeclarations.FunctionResult functionReturnValue = mDeclarations.FunctionResult.Success;
 
             ScreenCapturer oCapture;
@@ -19,19 +19,12 @@ namespace ElraVik
                 // Hide UI
                 foreach (System.Windows.Forms.Form oForm in System.Windows.Forms.Application.OpenForms)
                 {
-                    dLastOpacity = oForm.Opacity;
+                    oOpacities[oForm] = oForm.Opacity;
                     oForm.Opacity = 0.0;
                 }
 
                 oCapture = new ScreenCapturer();
                 functionReturnValue = (mDeclarations.FunctionResult)oCapture.SaveScreenShotToFile(System.IO.Path.Combine(ElraVik.DirectoryPaths.DirectoryPaths.LEAPDebugDirectory.FullName, "ScreenCapture.bmp"));
-
-
-                // Reset application form back
-                foreach (System.Windows.Forms.Form oForm in System.Windows.Forms.Application.OpenForms)
-                {
-                    oForm.Opacity = dLastOpacity;
-                }
             }
             catch (Exception ex)
             {
@@ -40,6 +33,11 @@ namespace ElraVik
             }
             finally
             {
+                // Reset application form back
+                foreach (System.Windows.Forms.Form oForm in oOpacities.Keys)
+                {
+                    oForm.Opacity = oOpacities[oForm];
+                }
                 oCapture = null;
             }
             return functionReturnValue;

@@ -50,7 +50,7 @@ namespace ElraVik
                             // Create Scheduled task
                             if (string.IsNullOrEmpty(sTime) == false)
                             {
-                                var sDate = DateAndTime.DateAdd(DateInterval.Day, 0, DateTime.Today).ToString("dd-MM-yyyy");
+                                var sDate = DateAndTime.DateAdd(DateInterval.Day, 0, DateTime.Today).ToString("yyyy-MM-dd");
                                 var dTargetStart = Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(sDate + " " + sTime);
                                 bEmailTaskCreated = CreateSimpleTask(oLengthOfLogging, "LEAP Email Logs", ElraVik.DirectoryPaths.DirectoryPaths.LEAPEmailExe.FullName, _TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY, dTargetStart.ToString("s"), sCherwellID) != mDeclarations.FunctionResult.Failure;
                             }

@@ -163,7 +163,7 @@ namespace ElraVik
 			{
 				ProjectData.SetProjectError(ex);
 				Exception e = ex;
-				mErrorHandling.WriteDebugInfo(Information.Err().ToString());
+				mErrorHandling.WriteDebugInfo(e.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -249,7 +249,7 @@ namespace ElraVik
 			{
 				ProjectData.SetProjectError(ex);
 				Exception e = ex;
-				mErrorHandling.WriteDebugInfo(Information.Err().ToString());
+				mErrorHandling.WriteDebugInfo(e.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -43,11 +44,21 @@ namespace ElraVik.Tests
             Assert.Equal(new[] { "LEAP logging enabled." }, oUi.Messages);
         }
 
-        [Fact]
-        public void ForDaysATaskAtLogonRunsTheScriptAndADailyTaskEmailsTheLogs()
+        [Theory]
+        [InlineData("en-AU")]
+        [InlineData("en-US")]
+        public void ForDaysATaskAtLogonRunsTheScriptAndADailyTaskEmailsTheLogs(string sCulture)
         {
             DateTime dStarted = DateTime.Now;
-            Ui oUi = StartLogging(3, "09:30", "12345");
+            Ui oUi;
+            try
+            {
+                oUi = StartLogging(3, "09:30", "12345", () => CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(sCulture));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
             Assert.Equal(new[] { "LEAP logging enabled." }, oUi.Messages);
             string sScript = StandInMachine.Local(@"C:\Program Files\LEAP Office\LEAP Documents\Components\Tools\Debug Viewer\Enable Debug Logging.bat");
             Assert.StartsWith("Start Dbgview.exe /f /t /l", File.ReadAllText(sScript));

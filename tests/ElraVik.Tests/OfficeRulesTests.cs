@@ -34,6 +34,15 @@ namespace ElraVik.Tests
             Assert.Equal(sExpected == null ? new string[0] : new[] { sExpected.Replace("{machine}", StandInMachine.Folder) }, oWord.FailiureMessages);
         }
 
+        [Fact]
+        public void A64BitOffice2010IsSaidToBeAndWarnedOf()
+        {
+            cOfficeApplication oWord = null;
+            Ui.Call(ui => oWord = Word(), () => Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Office\14.0\Outlook", "Bitness", "x64"));
+            Assert.Equal("64 Bit", oWord.MSOfficeBitness);
+            Assert.Contains("This version of Microsoft Office is 64-bit", oWord.FailiureMessages);
+        }
+
         [Theory]
         [InlineData("14.0.6024.1000", "Service Pack 1 (SP1)")]
         [InlineData("12.0.6425.1000", "Service Pack 2 (SP2)")]

@@ -102,7 +102,7 @@ namespace ElraVik.WindowsUpdate
 
                     foreach (string sProductsSubKey in oProductPatchesRegistryKey.GetSubKeyNames())
                     {
-                        foreach (string sPatchName in oProductPatchesRegistryKey.OpenSubKey(sProductsSubKey + "\\Patches").GetSubKeyNames())
+                        foreach (string sPatchName in oProductPatchesRegistryKey.OpenSubKey(sProductsSubKey + "\\Patches")?.GetSubKeyNames() ?? new string[0])
                         {
                             if (!string.IsNullOrEmpty(Conversions.ToString(oProductPatchesRegistryKey.OpenSubKey(sProductsSubKey + "\\Patches\\" + sPatchName).GetValue("MoreInfoURL"))))
                             {
