@@ -101,6 +101,8 @@ namespace Microsoft.Office.Core
                 int nCount;
                 int i;
 
+                if (m_aEventSinkHelpers == null)
+                    return;
                 // The count is taken before RemoveAt. The loop breaks right after a removal, so
                 // the stale count and index are never used again.
                 nCount = m_aEventSinkHelpers.Count;
@@ -216,6 +218,8 @@ namespace Microsoft.Office.Core
                 int nCount;
                 int i;
 
+                if (m_aEventSinkHelpers == null)
+                    return;
                 nCount = m_aEventSinkHelpers.Count;
                 for (i = 0; i < nCount; i = i + 1)
                 {
@@ -287,6 +291,8 @@ namespace Microsoft.Office.Core
                 int nCount;
                 int i;
 
+                if (m_aEventSinkHelpers == null)
+                    return;
                 nCount = m_aEventSinkHelpers.Count;
                 for (i = 0; i < nCount; i = i + 1)
                 {
@@ -414,6 +420,8 @@ namespace Microsoft.Office.Core
                 int nCount;
                 int i;
 
+                if (m_aEventSinkHelpers == null)
+                    return;
                 nCount = m_aEventSinkHelpers.Count;
                 for (i = 0; i < nCount; i = i + 1)
                 {

@@ -133,6 +133,8 @@ namespace Microsoft.Office.Core
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -182,6 +184,8 @@ namespace Microsoft.Office.Core
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -224,6 +228,8 @@ namespace Microsoft.Office.Core
             Monitor.Enter(this);
             try
             {
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)

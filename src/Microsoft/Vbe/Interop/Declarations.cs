@@ -326,7 +326,7 @@ namespace Microsoft.Vbe.Interop
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(1)]
-        void Click([In][MarshalAs(UnmanagedType.IDispatch)] object CommandBarControl, [In] ref bool handled, [In] ref bool CancelDefault);
+        void Click([In][MarshalAs(UnmanagedType.IDispatch)] object CommandBarControl, [In][Out] ref bool handled, [In][Out] ref bool CancelDefault);
     }
 
     [ComImport]
@@ -389,5 +389,5 @@ namespace Microsoft.Vbe.Interop
     public delegate void _dispReferencesEvents_ItemRemovedEventHandler([In][MarshalAs(UnmanagedType.Interface)] Reference Reference);
 
     [ComVisible(false)]
-    public delegate void _dispCommandBarControlEvents_ClickEventHandler([In][MarshalAs(UnmanagedType.IDispatch)] object CommandBarControl, [In] ref bool handled, [In] ref bool CancelDefault);
+    public delegate void _dispCommandBarControlEvents_ClickEventHandler([In][MarshalAs(UnmanagedType.IDispatch)] object CommandBarControl, [In][Out] ref bool handled, [In][Out] ref bool CancelDefault);
 }

@@ -379,6 +379,8 @@ namespace Microsoft.Office.Interop.Word
                 System.Threading.Monitor.Enter(this);
                 // The count is read once, before the loop. The loop breaks as soon as it finds a
                 // match, so the list shrinking by one can never push index past its end.
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 // With an empty list the loop body never runs. A do-while would otherwise read
@@ -434,6 +436,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -472,6 +476,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -511,6 +517,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -549,6 +557,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -587,6 +597,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -626,6 +638,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -664,6 +678,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -702,6 +718,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -740,6 +758,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -778,6 +798,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -816,6 +838,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)
@@ -854,6 +878,8 @@ namespace Microsoft.Office.Interop.Word
             try
             {
                 System.Threading.Monitor.Enter(this);
+                if (this.m_aEventSinkHelpers == null)
+                    return;
                 int count = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 < count)

@@ -95,6 +95,8 @@ namespace Microsoft.Office.Interop.Word
 		{
             // Count is read before removal. The loop breaks right after RemoveAt, so this bound is
             // never used to index the shortened list.
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -174,6 +176,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -246,6 +250,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -316,6 +322,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -385,6 +393,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -455,6 +465,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -525,6 +537,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -595,6 +609,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -665,6 +681,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -735,6 +753,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -805,6 +825,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -875,6 +897,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {
@@ -945,6 +969,8 @@ namespace Microsoft.Office.Interop.Word
         Monitor.Enter(this);
 		try
 		{
+            if (m_aEventSinkHelpers == null)
+                return;
             int count = m_aEventSinkHelpers.Count;
             for (int index = 0; index < count; index++)
             {

@@ -70,6 +70,8 @@ namespace Microsoft.Office.Interop.Word
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if (this.m_aEventSinkHelpers == null)
+                        return;
                     int nLength = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     if (i < nLength)
@@ -144,6 +146,8 @@ namespace Microsoft.Office.Interop.Word
                 System.Threading.Monitor.Enter(this);
                 try
                 {
+                    if (this.m_aEventSinkHelpers == null)
+                        return;
                     int nLength = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     if (i < nLength)
