@@ -53,14 +53,14 @@ namespace HelpDeskTools
 
 					//filter for blank window title
 
-					if (cProcess.MainWindowTitle.ToString().Trim().Length == 0)
+					if (cProcess.MainWindowTitle.Trim().Length == 0)
 					{
-						sInput = string.Format("{0}{1}{2}{3}{4}", Environment.NewLine, Environment.NewLine + " Process Name: " + cProcess.ProcessName.ToString(), (Environment.NewLine + " Window Handle:") + cProcess.MainWindowHandle.ToString(), (Environment.NewLine + " Memory Allocation:") + cProcess.PrivateMemorySize64.ToString(), Environment.NewLine + " Start Time:  " + GetStartTime(cProcess));
+						sInput = string.Format("{0}{1}{2}{3}{4}", Environment.NewLine, Environment.NewLine + " Process Name: " + cProcess.ProcessName, Environment.NewLine + " Window Handle:" + cProcess.MainWindowHandle.ToString(), Environment.NewLine + " Memory Allocation:" + cProcess.PrivateMemorySize64.ToString(), Environment.NewLine + " Start Time:  " + GetStartTime(cProcess));
 						ProcessList.Add(sInput);
 					}
 					else
 					{
-						sInput = string.Format("{0}{1}{2}{3}{4}{5}", Environment.NewLine, Environment.NewLine + " Window Title: " + cProcess.MainWindowTitle.ToString(), Environment.NewLine + " Process Name:" + cProcess.ProcessName.ToString(), (Environment.NewLine + " Window Handle:") + cProcess.MainWindowHandle.ToString(), (Environment.NewLine + " Memory Allocation:") + cProcess.PrivateMemorySize64.ToString(), Environment.NewLine + " Start Time:  " + GetStartTime(cProcess));
+						sInput = string.Format("{0}{1}{2}{3}{4}{5}", Environment.NewLine, Environment.NewLine + " Window Title: " + cProcess.MainWindowTitle, Environment.NewLine + " Process Name:" + cProcess.ProcessName, Environment.NewLine + " Window Handle:" + cProcess.MainWindowHandle.ToString(), Environment.NewLine + " Memory Allocation:" + cProcess.PrivateMemorySize64.ToString(), Environment.NewLine + " Start Time:  " + GetStartTime(cProcess));
 						ApplicationList.Add(sInput);
 					}
 					cProcess.Dispose();

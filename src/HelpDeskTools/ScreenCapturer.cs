@@ -11,15 +11,15 @@ namespace HelpDeskTools
 
             Result ret = Result.Success;
 
-            Bitmap _canvas = null;
+            Bitmap canvas = null;
 
             try
             {
 
                 // Perform the capture.
-                _canvas = Capture();
+                canvas = Capture();
 
-                _canvas.Save(Path);
+                canvas.Save(Path);
 
             }
             catch
@@ -28,9 +28,9 @@ namespace HelpDeskTools
             }
             finally
             {
-                if (_canvas != null)
-                    _canvas.Dispose();
-                _canvas = null;
+                if (canvas != null)
+                    canvas.Dispose();
+                canvas = null;
             }
 
             return ret;
