@@ -39,21 +39,19 @@ namespace Microsoft.Office.Core
 
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint poinpt;
+            System.Runtime.InteropServices.UCOMIConnectionPoint point;
             System.Guid IID_Guid;
-            byte[] aBytes;
 
-            poinpt = null;
+            point = null;
 
             // Guid(byte[]) requires exactly 16 bytes. This value is the event interface identifier
             // passed to FindConnectionPoint.
-            aBytes = new byte[] { 0x52, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 };
-            IID_Guid = new System.Guid(aBytes);
+            IID_Guid = new System.Guid(new byte[] { 0x52, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
             // The container returns the connection point for that interface. Every sink advised
             // later goes through it.
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out poinpt);
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out point);
 
-            m_ConnectionPoint = poinpt;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -65,7 +63,7 @@ namespace Microsoft.Office.Core
             try
             {
                 _CommandBarsEvents_SinkHelper eventSink;
-                int pVal_i;
+                int cookie;
 
                 // The connection point is looked up lazily on the first add, and looked up again
                 // after the last remove has released it.
@@ -75,14 +73,14 @@ namespace Microsoft.Office.Core
                 }
 
                 eventSink = new _CommandBarsEvents_SinkHelper();
-                pVal_i = 0;
+                cookie = 0;
                 // Advise runs before the delegate is stored, so the sink is live with a null
                 // delegate for a moment. OnUpdate's null check makes an event arriving then a
                 // no-op.
-                m_ConnectionPoint.Advise(eventSink, out pVal_i);
+                m_ConnectionPoint.Advise(eventSink, out cookie);
                 // The cookie from Advise is the only handle Unadvise accepts, so each sink keeps
                 // its own.
-                eventSink.m_dwCookie = pVal_i;
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_OnUpdateDelegate = h;
                 
                 m_aEventSinkHelpers.Add(eventSink);
@@ -141,11 +139,11 @@ namespace Microsoft.Office.Core
             }
         }
 
-        public _CommandBarsEvents_EventProvider(object ConnectionPointContainer_)
+        public _CommandBarsEvents_EventProvider(object connectionPointContainer)
         {
             // The cast throws unless the object implements the connection point container
             // interface.
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) ConnectionPointContainer_;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) connectionPointContainer;
         }
 
         public void Dispose()
@@ -165,17 +163,15 @@ namespace Microsoft.Office.Core
 
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint poinpt;
+            System.Runtime.InteropServices.UCOMIConnectionPoint point;
             System.Guid IID_Guid;
-            byte[] aBytes;
 
-            poinpt = null;
+            point = null;
 
-            aBytes = new byte[] { 0x3C, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 };
-            IID_Guid = new System.Guid(aBytes);
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out poinpt);
+            IID_Guid = new System.Guid(new byte[] { 0x3C, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out point);
 
-            m_ConnectionPoint = poinpt;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -185,7 +181,7 @@ namespace Microsoft.Office.Core
             try
             {
                 _CustomTaskPaneEvents_SinkHelper eventSink;
-                int pVal_i;
+                int cookie;
 
                 // Both task pane events share one connection point and one sink list. Whichever
                 // add comes first performs Init.
@@ -197,9 +193,9 @@ namespace Microsoft.Office.Core
                 // Each sink carries a single handler. The other delegate field stays null, which
                 // is why remove checks for null before comparing.
                 eventSink = new _CustomTaskPaneEvents_SinkHelper();
-                pVal_i = 0;
-                m_ConnectionPoint.Advise(eventSink, out pVal_i);
-                eventSink.m_dwCookie = pVal_i;
+                cookie = 0;
+                m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_DockPositionStateChangeDelegate = h;
                 
                 m_aEventSinkHelpers.Add(eventSink);
@@ -261,7 +257,7 @@ namespace Microsoft.Office.Core
             try
             {
                 _CustomTaskPaneEvents_SinkHelper eventSink;
-                int pVal_i;
+                int cookie;
 
                 if (m_ConnectionPoint == null)
                 {
@@ -269,9 +265,9 @@ namespace Microsoft.Office.Core
                 }
 
                 eventSink = new _CustomTaskPaneEvents_SinkHelper();
-                pVal_i = 0;
-                m_ConnectionPoint.Advise(eventSink, out pVal_i);
-                eventSink.m_dwCookie = pVal_i;
+                cookie = 0;
+                m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 // Same order as the dock handler: advise first, then store the delegate.
                 eventSink.m_VisibleStateChangeDelegate = h;
                 
@@ -325,9 +321,9 @@ namespace Microsoft.Office.Core
             }
         }
 
-        public _CustomTaskPaneEvents_EventProvider(object ConnectionPointContainer_)
+        public _CustomTaskPaneEvents_EventProvider(object connectionPointContainer)
         {
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) ConnectionPointContainer_;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) connectionPointContainer;
         }
 
         public void Dispose()
@@ -369,17 +365,15 @@ namespace Microsoft.Office.Core
 
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint poinpt;
+            System.Runtime.InteropServices.UCOMIConnectionPoint point;
             System.Guid IID_Guid;
-            byte[] aBytes;
 
-            poinpt = null;
+            point = null;
 
-            aBytes = new byte[] { 0x54, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 };
-            IID_Guid = new System.Guid(aBytes);
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out poinpt);
+            IID_Guid = new System.Guid(new byte[] { 0x54, 0x03, 0x0C, 0x00, 0x00, 0x00, 0x00, 0x00, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46 });
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Guid, out point);
 
-            m_ConnectionPoint = poinpt;
+            m_ConnectionPoint = point;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -389,7 +383,7 @@ namespace Microsoft.Office.Core
             try
             {
                 _CommandBarComboBoxEvents_SinkHelper eventSink;
-                int pVal_i;
+                int cookie;
 
                 if (m_ConnectionPoint == null)
                 {
@@ -397,11 +391,11 @@ namespace Microsoft.Office.Core
                 }
 
                 eventSink = new _CommandBarComboBoxEvents_SinkHelper();
-                pVal_i = 0;
+                cookie = 0;
                 // Every add advises a separate sink, so one source event calls each registered
                 // handler once.
-                m_ConnectionPoint.Advise(eventSink, out pVal_i);
-                eventSink.m_dwCookie = pVal_i;
+                m_ConnectionPoint.Advise(eventSink, out cookie);
+                eventSink.m_dwCookie = cookie;
                 eventSink.m_ChangeDelegate = h;
                 
                 m_aEventSinkHelpers.Add(eventSink);
@@ -457,9 +451,9 @@ namespace Microsoft.Office.Core
             }
         }
 
-        public _CommandBarComboBoxEvents_EventProvider(object ConnectionPointContainer_)
+        public _CommandBarComboBoxEvents_EventProvider(object connectionPointContainer)
         {
-            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) ConnectionPointContainer_;
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer) connectionPointContainer;
         }
 
         public void Dispose()

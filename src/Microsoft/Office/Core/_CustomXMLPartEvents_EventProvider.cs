@@ -145,7 +145,7 @@ namespace Microsoft.Office.Core
                         // Each helper carries only one event's delegate, so the null check skips
                         // sinks that belong to the other events. Delegate equality compares target
                         // and method.
-                        if ((((helper.m_NodeAfterDeleteDelegate != null) && helper.m_NodeAfterDeleteDelegate.Equals(handler)) ? 1 : 0) != 0)
+                        if ((helper.m_NodeAfterDeleteDelegate != null) && helper.m_NodeAfterDeleteDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -193,7 +193,7 @@ namespace Microsoft.Office.Core
                     while (true)
                     {
                         _CustomXMLPartEvents_SinkHelper helper = (_CustomXMLPartEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((((helper.m_NodeAfterInsertDelegate != null) && helper.m_NodeAfterInsertDelegate.Equals(handler)) ? 1 : 0) != 0)
+                        if ((helper.m_NodeAfterInsertDelegate != null) && helper.m_NodeAfterInsertDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -237,7 +237,7 @@ namespace Microsoft.Office.Core
                     while (true)
                     {
                         _CustomXMLPartEvents_SinkHelper helper = (_CustomXMLPartEvents_SinkHelper) this.m_aEventSinkHelpers[index];
-                        if ((((helper.m_NodeAfterReplaceDelegate != null) && helper.m_NodeAfterReplaceDelegate.Equals(handler)) ? 1 : 0) != 0)
+                        if ((helper.m_NodeAfterReplaceDelegate != null) && helper.m_NodeAfterReplaceDelegate.Equals(handler))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

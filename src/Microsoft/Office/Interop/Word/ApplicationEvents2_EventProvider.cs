@@ -357,12 +357,11 @@ namespace Microsoft.Office.Interop.Word
             System.Runtime.InteropServices.UCOMIConnectionPoint ppCP = null;
             // These 16 bytes build the interface identifier passed to FindConnectionPoint. Their
             // order follows the Guid(byte[]) constructor layout and must stay as it is.
-            byte[] buffer1 = new byte[] { 
+            guid = new System.Guid(new byte[] { 
                 0xfe, 9, 2, 0, 0, 0, 0, 0, 0xc0, 0, 0, 0, 0, 0, 0, 0x46
-             };
-            guid = new System.Guid(buffer1);
+             });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out ppCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             // The helper list is created together with the connection point, so the two are set
             // together and cleared together.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

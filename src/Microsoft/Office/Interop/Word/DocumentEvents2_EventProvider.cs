@@ -42,7 +42,7 @@ namespace Microsoft.Office.Interop.Word
          // If the container does not expose this interface, the call throws before the list is
          // created and m_ConnectionPoint stays null.
          m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-          m_ConnectionPoint = (UCOMIConnectionPoint)tempConnectionPoint;
+          m_ConnectionPoint = tempConnectionPoint;
           m_aEventSinkHelpers = new ArrayList();
 	   }
 

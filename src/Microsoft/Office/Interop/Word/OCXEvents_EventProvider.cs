@@ -29,7 +29,7 @@ namespace Microsoft.Office.Interop.Word
             // Asks the source object for the connection point of the event interface named by this
             // IID. The result is kept for every later Advise and Unadvise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_OCXEvents, out aCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(aCP));
+            this.m_ConnectionPoint = aCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -222,7 +222,7 @@ namespace Microsoft.Office.Interop.Word
             UCOMIConnectionPoint aCP = null;
             Guid IID_ApplicationEvents = new Guid(0x000209F7, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_ApplicationEvents, out aCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(aCP));
+            this.m_ConnectionPoint = aCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
     }
