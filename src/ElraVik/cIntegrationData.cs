@@ -239,27 +239,27 @@ namespace ElraVik
         /// <returns>List(Of String)</returns>
         public List<string> GetLEAPDocumentsVersion()
         {
-            List<string> oVerionList = new List<string>();
+            List<string> oVersionList = new List<string>();
 
             try
             {
-                int intCounter = 1;
+                int intCounter = (int)mDeclarations.LEAPApplication.Client;
 
                 do
                 {
                     FileInfo oFileInfo = new FileInfo(Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(DirectoryPaths.DirectoryPaths.ProgramFiles, mMiscellaneous.EnumDescription((mDeclarations.LEAPApplication)intCounter)));
                     if (oFileInfo.Exists)
                     {
-                        oVerionList.Add(Path.GetFileNameWithoutExtension(oFileInfo.ToString()) + ":  " + FilePaths.FilePaths.GetFileVersion(oFileInfo.FullName));
+                        oVersionList.Add(Path.GetFileNameWithoutExtension(oFileInfo.ToString()) + ":  " + FilePaths.FilePaths.GetFileVersion(oFileInfo.FullName));
                     }
 
                     intCounter += 1;
                 }
-                while (intCounter <= 3);
+                while (intCounter <= (int)mDeclarations.LEAPApplication.SingleUser);
 
-                if (oVerionList.Count == 0)
+                if (oVersionList.Count == 0)
                 {
-                    oVerionList.Add(mMiscellaneous.EnumDescription(mDeclarations.LEAPApplication.NotFound));
+                    oVersionList.Add(mMiscellaneous.EnumDescription(mDeclarations.LEAPApplication.NotFound));
                 }
             }
             catch (Exception ex)
@@ -267,7 +267,7 @@ namespace ElraVik
                 mErrorHandling.ErrorHandler(ex,true);
             }
 
-            return oVerionList;
+            return oVersionList;
         }
 
         internal mDeclarations.FunctionResult Initalise()
@@ -276,7 +276,7 @@ namespace ElraVik
             try
             {
                 this.oLEAPComponentsFailiureMessages = new List<string>();
-                this.OutlookRegistryValuesOK = this.IntergationRegistryDetailsIntegrity();
+                this.OutlookRegistryValuesOK = this.IntegrationRegistryDetailsIntegrity();
                 this.CurrentProfileName = this.ReturnProfileName();
                 ReadProfileTempKey();
                 this.LEAPOutlookFolderExists = this.OutlookIntegrationFilesIntegrity();
@@ -323,15 +323,15 @@ namespace ElraVik
             return returnValue;
         }
 
-        private bool IntergationRegistryDetailsIntegrity()
+        private bool IntegrationRegistryDetailsIntegrity()
         {
             bool returnValue = false;
             try
             {
                 this.oLEAPRegistryOutlookFailureMessages = new List<string>();
-                this.LEAPStartUpCodeRunning = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(@"HKEY_CURRENT_USER\Software\LEAP Legal Software", "StartupInProgress", "True"));
-                this.LEAPOutlookEnabled = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(@"HKEY_CURRENT_USER\Software\LEAP Legal Software", "OutlookIsEnabled", "False"));
-                this.LEAPReadyStatus = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(@"HKEY_CURRENT_USER\Software\LEAP Legal Software", "ReadyStatus", "False"));
+                this.LEAPStartUpCodeRunning = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, "StartupInProgress", "True"));
+                this.LEAPOutlookEnabled = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, "OutlookIsEnabled", "False"));
+                this.LEAPReadyStatus = Conversions.ToBoolean(My.Registry.mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, "ReadyStatus", "False"));
                 if (LEAPStartUpCodeRunning == false & LEAPOutlookEnabled == true & LEAPReadyStatus == true)
                 {
                     returnValue = true;
@@ -340,15 +340,15 @@ namespace ElraVik
                 {
                     if (LEAPStartUpCodeRunning == true)
                     {
-                        this.oLEAPRegistryOutlookFailureMessages.Add(@"Please close Outlook and ensure that LEAP Office Documents has completely logged in before starting Outlook again.");
+                        this.oLEAPRegistryOutlookFailureMessages.Add(mDeclarations.MSG_STARTUP_RUNNING);
                     }
                     if (LEAPOutlookEnabled == false)
                     {
-                        this.oLEAPRegistryOutlookFailureMessages.Add(@"Outlook has not been enabled through LEAP Office Documents");
+                        this.oLEAPRegistryOutlookFailureMessages.Add(mDeclarations.MSG_OUTLOOK_ENABLED);
                     }
                     if (LEAPReadyStatus == false)
                     {
-                        this.oLEAPRegistryOutlookFailureMessages.Add(@"The LEAP Outlook Automation has not loaded. Please ensure the LEAPOutlook.dll is loaded, Microsoft Outlook is open and try again.");
+                        this.oLEAPRegistryOutlookFailureMessages.Add(mDeclarations.MSG_READY_STATUS);
                     }
                 }
             }
@@ -356,7 +356,7 @@ namespace ElraVik
             {
                 mErrorHandling.ErrorHandler(ex,true);
             }
-            mErrorHandling.WriteDebugInfo("IntergationRegistryDetailsIntegrity: " + returnValue.ToString());
+            mErrorHandling.WriteDebugInfo("IntegrationRegistryDetailsIntegrity: " + returnValue.ToString());
             return returnValue;
         }
 
@@ -407,7 +407,7 @@ namespace ElraVik
 
             try
             {
-                returnValue = My.Registry.mRegistry.ReturnRegistryValue(@"HKEY_CURRENT_USER\Software\LEAP Legal Software", ProfileTempKeyName, "");
+                returnValue = My.Registry.mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, ProfileTempKeyName, "");
                 if(string.IsNullOrEmpty(returnValue))
                 {
                     returnValue = string.Format("{0}' has no value.", ProfileTempKeyName);
@@ -428,22 +428,22 @@ namespace ElraVik
 
             Microsoft.Win32.RegistryKey oRegistryKey = null;
 
-            string sReturnValue = @"The 'LEAP Legal Software' registry SubKey does not exist.";
+            string sReturnValue = mDeclarations.MSG_KEY_DOES_NOT_EXIST;
             try
             {
-                oRegistryKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\LEAP Legal Software");
+                oRegistryKey = My.MyProject.Computer.Registry.CurrentUser.OpenSubKey(mDeclarations.LEAP_REG_PATH);
                 if (Information.IsNothing(oRegistryKey))
                 {
                     this.oLEAPComponentsFailiureMessages.Add(sReturnValue);
                 }
-                else if (string.CompareOrdinal(this.CurrentProfileName, @"The Redemption object has returned an empty profile name.") == 0 | string.IsNullOrEmpty(this.CurrentProfileName))
+                else if (string.CompareOrdinal(this.CurrentProfileName, mDeclarations.MSG_EMPTY_PROFILE) == 0 | string.IsNullOrEmpty(this.CurrentProfileName))
                 {
-                    sReturnValue = @"The Redemption object has returned an empty profile name.";
+                    sReturnValue = mDeclarations.MSG_EMPTY_PROFILE;
                     this.oLEAPComponentsFailiureMessages.Add(sReturnValue);
                 }
                 else
                 {
-                    sReturnValue = "PROFILE_TEMP_" + this.CurrentProfileName;
+                    sReturnValue = mDeclarations.REG_KEY_PROFILE_PREFIX + this.CurrentProfileName;
                 }
             }
             catch (Exception ex)
@@ -481,7 +481,7 @@ namespace ElraVik
                 if (string.IsNullOrEmpty(ProcessedProfileName))
 
                 {
-                    retValue =  "The Redemption object has returned an empty profile name.";
+                    retValue =  mDeclarations.MSG_EMPTY_PROFILE;
                     this.oLEAPComponentsFailiureMessages.Add(retValue);
                 }
                 else

@@ -240,7 +240,7 @@ namespace ElraVik
 
                 if (Operators.CompareString(this.MSOfficeBitness, mMiscellaneous.EnumDescription(OfficeBitness.Bit64), false) == 0)
                 {
-                    FailiureMessages.Add("This version of Microsoft Office is 64-bit");
+                    FailiureMessages.Add(mDeclarations.MSG_64_BIT_OFFICE);
 
                 }
 
@@ -297,7 +297,7 @@ namespace ElraVik
                     }
 
 
-                    if (!ElraVik.My.Registry.mRegistry.ReturnRegistryValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Office\" + Strings.Left(Conversions.ToString(NewLateBinding.LateGet(this.Application, null, "Version", new object[0], null, null, null)), 4) + @"\Outlook\", "Bitness", "").ToString().Contains("x86"))
+                    if (!ElraVik.My.Registry.mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_LOCAL_MACHINE_OFFICE + Strings.Left(Conversions.ToString(NewLateBinding.LateGet(this.Application, null, "Version", new object[0], null, null, null)), 4) + @"\Outlook\", "Bitness", "").Contains("x86"))
                     {
                         strReturn = mMiscellaneous.EnumDescription(OfficeBitness.Bit64);
                     }
@@ -313,7 +313,7 @@ namespace ElraVik
             {
                 Outlook = null;
             }
-            mErrorHandling.WriteDebugInfo(this.ApplicationType.ToString() + " - GetMSOfficeBitness: " + strReturn.ToString());
+            mErrorHandling.WriteDebugInfo(this.ApplicationType.ToString() + " - GetMSOfficeBitness: " + strReturn);
             return strReturn;
         }
 
@@ -360,16 +360,16 @@ namespace ElraVik
               
                     foreach (object comAddin in (IEnumerable)NewLateBinding.LateGet(this.Application, null, "ComAddins", new object[0], null, null, null))
                     {
-                        string strAddinNAme = Conversions.ToString(NewLateBinding.LateGet(comAddin, null, "Description", new object[0], null, null, null));
+                        string strAddinName = Conversions.ToString(NewLateBinding.LateGet(comAddin, null, "Description", new object[0], null, null, null));
 
-                        string strAddInDictName = Addins.Where(oRecord => Operators.CompareString(Strings.UCase(oRecord.Key), Strings.UCase(strAddinNAme), false) == 0).FirstOrDefault().Key;
+                        string strAddInDictName = Addins.Where(oRecord => Operators.CompareString(Strings.UCase(oRecord.Key), Strings.UCase(strAddinName), false) == 0).FirstOrDefault().Key;
                         
                         if (!string.IsNullOrEmpty(strAddInDictName))
                         {
                             continue;
                         }
 						
-                        Addins.Add(strAddinNAme, NewLateBinding.LateGet(comAddin, null, "Connect", new object[0], null, null, null).ToString());
+                        Addins.Add(strAddinName, NewLateBinding.LateGet(comAddin, null, "Connect", new object[0], null, null, null).ToString());
 						
                         if(Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectEqual(NewLateBinding.LateGet(comAddin, null, "Description", new object[0], null, null, null), "LEAP Legal Software", false), Operators.CompareObjectEqual(NewLateBinding.LateGet(comAddin, null, "Connect", new object[0], null, null, null), true, false))))
 {
@@ -396,7 +396,7 @@ namespace ElraVik
         {
             Array oServicePackedArray;
             string strServicePackedArrayValue;
-            string strReturnVar = "Service Pack could not be determined";
+            string strReturnVar = mDeclarations.MSG_SERVICE_PACK_NOT_DETERMINED;
             oServicePackedArray = null;
             strServicePackedArrayValue = "";
 
@@ -434,7 +434,7 @@ namespace ElraVik
             {
                 mErrorHandling.ErrorHandler(ex, true);
             }
-            mErrorHandling.WriteDebugInfo(this.ApplicationType.ToString() + " - GetMSOServicePack: " + strReturnVar.ToString());
+            mErrorHandling.WriteDebugInfo(this.ApplicationType.ToString() + " - GetMSOServicePack: " + strReturnVar);
             return strReturnVar;
         }
 

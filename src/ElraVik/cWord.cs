@@ -91,7 +91,7 @@ namespace ElraVik
                 }
                 else if (MacroSecuritySettings != MacroSecurityLevel.EnableAllMacros)
                 {
-                    oOfficeClass.FailiureMessages.Add("Macro Security settings are too high. Please set to 'Enable all Macros'.");
+                    oOfficeClass.FailiureMessages.Add(mDeclarations.MACRO_SETTINGS_TOO_HIGH);
                 }
 
             }
@@ -108,7 +108,7 @@ namespace ElraVik
         private string GetLEAP03AutomationVersion(object oApplication)
         {
             object oDoc = null; object oVar = null;
-            string sLEapAutomationVersion = "No Version found";
+            string sLEAPAutomationVersion = "No Version found";
             try
             {
                 if
@@ -120,7 +120,7 @@ namespace ElraVik
                         oVar = NewLateBinding.LateGet(oDoc, null, "CustomDocumentProperties", new object[] { }, null, null, null);
                         if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(oVar)))
                         {
-                            sLEapAutomationVersion = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(oVar, null, "Item", new object[] { "LEAP_VERSION" }, null, null, null), null, "Value", new object[] { }, null, null, null));
+                            sLEAPAutomationVersion = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(oVar, null, "Item", new object[] { "LEAP_VERSION" }, null, null, null), null, "Value", new object[] { }, null, null, null));
                         }
                     }
                 }
@@ -135,8 +135,8 @@ namespace ElraVik
                 // failed, oDoc is still null and nothing is closed.
                 if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(oDoc))) { NewLateBinding.LateCall(oDoc, null, "Close", new object[] { }, null, null, null, true); oDoc = null; oVar = null; }
             }
-            mErrorHandling.WriteDebugInfo("GetLEAP03AutomationVersion: " + sLEapAutomationVersion.ToString());
-            return sLEapAutomationVersion;
+            mErrorHandling.WriteDebugInfo("GetLEAP03AutomationVersion: " + sLEAPAutomationVersion.ToString());
+            return sLEAPAutomationVersion;
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace ElraVik
             MacroSecurityLevel oWordMacroSecurityLevel = MacroSecurityLevel.DisableExceptSigned;
             try
             {
-                string sWordMacroSecurityLevel = mRegistry.ReturnRegistryValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Office\\" + NewLateBinding.LateGet(oApplication, null, "Version", new object[] { }, null, null, null) + "\\Word\\Security\\", "VBAWarnings", "");
+                string sWordMacroSecurityLevel = mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_OFFICE + NewLateBinding.LateGet(oApplication, null, "Version", new object[] { }, null, null, null) + "\\Word\\Security\\", mDeclarations.VBA_WARNINGS, "");
                 if (Versioned.IsNumeric(sWordMacroSecurityLevel))
                 {
                     // The cast has no range check, so a value outside 1 to 4 becomes an unnamed
@@ -175,12 +175,12 @@ namespace ElraVik
             try
             {
                 // An exception ends the loop, and add-ins recorded before it stay.
-                foreach (object addin in (((IEnumerable)NewLateBinding.LateGet(oOfficeClass.Application, null, "Addins", new object[] { }, null, null, null))))
+                foreach (object addin in (IEnumerable)NewLateBinding.LateGet(oOfficeClass.Application, null, "Addins", new object[] { }, null, null, null))
                 {
                     string addinName = Conversions.ToString(NewLateBinding.LateGet(addin, null, "Name", new object[] { }, null, null, null));
-                    KeyValuePair<string, string> OutCapabilitiesResult = oOfficeClass.Addins.Where(new Func<KeyValuePair<string, string>, bool>(oRecord => Strings.UCase(oRecord.Key) == Strings.UCase(addinName))).FirstOrDefault();
+                    KeyValuePair<string, string> oExistingAddin = oOfficeClass.Addins.Where(oRecord => Strings.UCase(oRecord.Key) == Strings.UCase(addinName)).FirstOrDefault();
                     // With no match, FirstOrDefault gives a pair whose Key is null.
-                    if (!string.IsNullOrEmpty(OutCapabilitiesResult.Key))
+                    if (!string.IsNullOrEmpty(oExistingAddin.Key))
                     {
                         continue;
                     }

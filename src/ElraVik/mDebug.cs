@@ -130,7 +130,7 @@ namespace ElraVik
             var oDirectory = new System.IO.DirectoryInfo(ElraVik.DirectoryPaths.DirectoryPaths.LEAPDebugDirectory.FullName);
             System.IO.FileInfo[] oFiles = oDirectory.GetFiles();
             int iCounter;
-            var sFilepaths = new string[oFiles.Count() - 1 + 1];
+            var sFilepaths = new string[oFiles.Length];
 
             iCounter = 0;
             foreach (System.IO.FileInfo oFile in oFiles)

@@ -16,8 +16,8 @@ namespace ElraVik
         public static mDeclarations.FunctionResult StartLogging(int oLengthOfLogging, int oFrequency, string sTime, string sCherwellID = "")
         {
             mDeclarations.FunctionResult functionReturnValue = mDeclarations.FunctionResult.Failure;
-            string oEmailTask;
             string sEmailExePath;
+            string sDebugViewScriptPath;
             try
             {
                 // LEAP Host application requirements:  'Dbgview /f /t /l %temp%\LEAPDiagnosticsLogging\LEAPLogging.log /n /x'
@@ -31,15 +31,15 @@ namespace ElraVik
                     }
                     else
                     {
-                        oEmailTask = Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(ElraVik.DirectoryPaths.DirectoryPaths.LEAPLoggingDirectory.FullName, "EmailLEAPLogFiles.exe");
-                        sEmailExePath = ElraVik.FilePaths.FilePaths.LEAPDebugViewScriptPath;
+                        sEmailExePath = Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(ElraVik.DirectoryPaths.DirectoryPaths.LEAPLoggingDirectory.FullName, "EmailLEAPLogFiles.exe");
+                        sDebugViewScriptPath = ElraVik.FilePaths.FilePaths.LEAPDebugViewScriptPath;
 
-                        System.IO.File.WriteAllBytes(Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(ElraVik.DirectoryPaths.DirectoryPaths.LEAPLoggingDirectory.FullName, "EmailLEAPLogFiles.exe"), My.Resources.Resources.EmailLEAPLogFIles);
+                        System.IO.File.WriteAllBytes(sEmailExePath, My.Resources.Resources.EmailLEAPLogFIles);
 
-                        using (var oTempFile = new System.IO.StreamWriter(sEmailExePath))
-                            oTempFile.Write("Start Dbgview.exe /f /t /l %TEMP%\\LEAPDiagnosticsLogging\\LEAPLogging.log /n /x");
+                        using (var oScriptFile = new System.IO.StreamWriter(sDebugViewScriptPath))
+                            oScriptFile.Write("Start Dbgview.exe /f /t /l %TEMP%\\LEAPDiagnosticsLogging\\LEAPLogging.log /n /x");
 
-                        if (System.IO.File.Exists(oEmailTask) == false | System.IO.File.Exists(sEmailExePath) == false)
+                        if (System.IO.File.Exists(sEmailExePath) == false | System.IO.File.Exists(sDebugViewScriptPath) == false)
                         {
                             Microsoft.VisualBasic.Interaction.MsgBox("The files required to start logging do not exist.", Microsoft.VisualBasic.MsgBoxStyle.Exclamation, My.MyProject.Application.Info.CompanyName);
                         }
@@ -50,7 +50,7 @@ namespace ElraVik
                             // Create Scheduled task
                             if (string.IsNullOrEmpty(sTime) == false)
                             {
-                                var sDate = DateAndTime.DateAdd(DateInterval.Day, 0, DateTime.Today).ToString("yyyy-MM-dd");
+                                var sDate = DateTime.Today.ToString("yyyy-MM-dd");
                                 var dTargetStart = Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(sDate + " " + sTime);
                                 bEmailTaskCreated = CreateSimpleTask(oLengthOfLogging, "LEAP Email Logs", ElraVik.DirectoryPaths.DirectoryPaths.LEAPEmailExe.FullName, _TASK_TRIGGER_TYPE2.TASK_TRIGGER_DAILY, dTargetStart.ToString("s"), sCherwellID) != mDeclarations.FunctionResult.Failure;
                             }
@@ -129,7 +129,7 @@ namespace ElraVik
             mDeclarations.FunctionResult functionResult = mDeclarations.FunctionResult.Failure;
             ITaskFolder oRootFolder;
             TaskSchedulerClass oTaskClass = new TaskSchedulerClass();
-            ITaskDefinition oTaskDefination;
+            ITaskDefinition oTaskDefinition;
             object vtTaskTrigger;
             IRegisteredTask iRegisteredTask;
 
@@ -139,13 +139,13 @@ namespace ElraVik
                 {
                     // Create Task
                     oTaskClass.Connect(null, null, null, null);
-                    oTaskDefination = oTaskClass.NewTask(0U);
-                    oTaskDefination.RegistrationInfo.Author = My.MyProject.Application.Info.CompanyName;
-                    oTaskDefination.RegistrationInfo.Description = sTaskDescription;
-                    oTaskDefination.Settings.DeleteExpiredTaskAfter = "PT0M";
+                    oTaskDefinition = oTaskClass.NewTask(0U);
+                    oTaskDefinition.RegistrationInfo.Author = My.MyProject.Application.Info.CompanyName;
+                    oTaskDefinition.RegistrationInfo.Description = sTaskDescription;
+                    oTaskDefinition.Settings.DeleteExpiredTaskAfter = "PT0M";
 
                     // Created Task Trigger
-                    vtTaskTrigger = oTaskDefination.Triggers.Create(oTriggerType);
+                    vtTaskTrigger = oTaskDefinition.Triggers.Create(oTriggerType);
                     NewLateBinding.LateSet(vtTaskTrigger, null, "StartBoundary", new object[] { dStartTime }, null, null);
                     DateTime dteTargetStart;
                     dteTargetStart = Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(dStartTime);
@@ -155,13 +155,13 @@ namespace ElraVik
                         NewLateBinding.LateSet(vtTaskTrigger, null, "EndBoundary", new object[] { DateAndTime.DateAdd(DateInterval.Day, oLengthOfTask, DateTime.Now).ToString("s") }, null, null);
 
                     // Create Task Action
-                    oExecAction = (IExecAction)oTaskDefination.Actions.Create(_TASK_ACTION_TYPE.TASK_ACTION_EXEC);
+                    oExecAction = (IExecAction)oTaskDefinition.Actions.Create(_TASK_ACTION_TYPE.TASK_ACTION_EXEC);
                     oExecAction.Path = sActionPath;
                     if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(sArg, "", false) != 0)
                         oExecAction.Arguments = sArg;
 
                     oRootFolder = oTaskClass.GetFolder(@"\");
-                    iRegisteredTask = oRootFolder.RegisterTaskDefinition(sTaskDescription, oTaskDefination, (int)_TASK_CREATION.TASK_CREATE_OR_UPDATE, null, null, _TASK_LOGON_TYPE.TASK_LOGON_INTERACTIVE_TOKEN, "");
+                    iRegisteredTask = oRootFolder.RegisterTaskDefinition(sTaskDescription, oTaskDefinition, (int)_TASK_CREATION.TASK_CREATE_OR_UPDATE, null, null, _TASK_LOGON_TYPE.TASK_LOGON_INTERACTIVE_TOKEN, "");
 
                     functionResult = mDeclarations.FunctionResult.Success;
 
@@ -179,7 +179,7 @@ namespace ElraVik
             }
 
             oTaskClass = null;
-            oTaskDefination = null;
+            oTaskDefinition = null;
             oRootFolder = null;
             oExecAction = null;
             vtTaskTrigger = null;

@@ -111,7 +111,7 @@ namespace ElraVik
 
         public const string MSG_OUTLOOK_NOT_FOUND = "Microsoft Outlook cannot be detected on this machine";
 
-        public const string MSG_DIAGNOSITICS_UNUSABLE = "LEAP Documents Integration Diagnostics cannot be used because: ";
+        public const string MSG_DIAGNOSTICS_UNUSABLE = "LEAP Documents Integration Diagnostics cannot be used because: ";
 
         public const string MSG_VERSION_INFO_NOT_RETRIEVED = "Version information could not be retrieved";
 

@@ -61,7 +61,7 @@ namespace ElraVik
 			return oPart;
 		}
 
-		private static XElement OutlookEssenitalSettings()
+		private static XElement OutlookEssentialSettings()
 		{
 			cIntegrationData oData = ApplicationSettings.LEAPIntergrationData;
 			XElement oPart = DiagnosticsPart("OutlookSettings", "Outlook Settings");

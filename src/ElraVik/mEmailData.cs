@@ -162,8 +162,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.WriteDebugInfo(e.ToString());
+				mErrorHandling.WriteDebugInfo(ex.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -248,8 +247,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.WriteDebugInfo(e.ToString());
+				mErrorHandling.WriteDebugInfo(ex.ToString());
 				ProjectData.ClearProjectError();
 			}
 			finally
@@ -268,7 +266,7 @@ namespace ElraVik
 		{
 			string functionReturnValue = "";
 
-			XslCompiledTransform xslFormater = new XslCompiledTransform();
+			XslCompiledTransform xslFormatter = new XslCompiledTransform();
 			XmlDocument xmldoc = new XmlDocument();
 			StringWriter sw = new StringWriter();
 			XmlTextReader xsltReader = null;
@@ -278,13 +276,13 @@ namespace ElraVik
 			{
 				string xslt = My.Resources.XSLT.ExportData;
 				xsltReader = new XmlTextReader(new StringReader(xslt));
-				xslFormater.Load(xsltReader);
+				xslFormatter.Load(xsltReader);
 				xmldoc.XmlResolver = null;
 				xmldoc.Load(m_sLEAPDiagnosticDataXMLName);
 
 				nav = xmldoc.CreateNavigator();
 
-				xslFormater.Transform(nav, null, sw);
+				xslFormatter.Transform(nav, null, sw);
 
 				functionReturnValue = sw.ToString();
 
@@ -294,13 +292,12 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 			finally
 			{
-				xslFormater = null;
+				xslFormatter = null;
 				xsltReader = null;
 				xmldoc = null;
 				nav = null;
@@ -317,9 +314,9 @@ namespace ElraVik
 			XDocument document;
 			try
 			{
-				document = new XDocument(new XProcessingInstruction(new XProcessingInstruction("xml-stylesheet","type=\"text/xsl\" href=\"ExportData.xslt\"")));
+				document = new XDocument(new XProcessingInstruction("xml-stylesheet","type=\"text/xsl\" href=\"ExportData.xslt\""));
 
-				document.Add(CreatDiagnosticsoXMLBody());
+				document.Add(CreateDiagnosticsXMLBody());
 				document.Save(m_sLEAPDiagnosticDataXMLName);
 
 				if (File.Exists(m_sLEAPDiagnosticDataXMLName))
@@ -330,8 +327,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 
@@ -340,13 +336,11 @@ namespace ElraVik
 			return functionReturnValue;
 		}
 
-		private static XElement CreatDiagnosticsoXMLBody()
+		private static XElement CreateDiagnosticsXMLBody()
 		{
 			XElement functionReturnValue = default(XElement);
 
-			var _with1 = XNamespace.Get("");
-			XElement elemRoot = new XElement(_with1.GetName("LEAP_Diagnostics_Data"), "");
-			functionReturnValue = new XElement(elemRoot);
+			functionReturnValue = new XElement("LEAP_Diagnostics_Data", "");
 
 			try
 			{
@@ -358,13 +352,12 @@ namespace ElraVik
 				}
 
 				functionReturnValue.Add(OutlookComponentsData());
-				functionReturnValue.Add(OutlookEssenitalSettings());
+				functionReturnValue.Add(OutlookEssentialSettings());
 			}
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 
@@ -392,8 +385,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 
@@ -442,8 +434,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 
@@ -535,8 +526,7 @@ namespace ElraVik
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception e = ex;
-				mErrorHandling.ErrorHandler(e, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 

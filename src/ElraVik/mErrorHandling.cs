@@ -38,8 +38,7 @@ namespace ElraVik
 				EventLog.WriteEntry(My.MyProject.Application.Info.AssemblyName, sMessage, oType);
                 WriteDebugInfo(sMessage);
 			} catch (Exception ex) {
-				Exception argoEx = ex;
-				WriteDebugInfo(argoEx.ToString());
+				WriteDebugInfo(ex.ToString());
 			}
 		}
 	}

@@ -16,7 +16,7 @@ namespace ElraVik
 {
     internal static class mMiscellaneous
     {
-        private static string sCUPUpTime = "";
+        private static string sCPUUpTime = "";
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public static mDeclarations.FunctionResult FixWordMacroSecurityLevels()
@@ -30,7 +30,7 @@ namespace ElraVik
             try
             {
                 // 1 - Enable Macros
-                if (mRegistry.SetIntegerRegistryValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Office\\" + Strings.Left(Conversions.ToString(NewLateBinding.LateGet(oApplication.Application, null, "Version", new object[] { }, null, null, null)), 4) + "\\" + oApplication.ApplicationType.ToString() + "\\Security\\", "VBAWarnings", Conversions.ToInteger("1")) != mDeclarations.FunctionResult.Failure)
+                if (mRegistry.SetIntegerRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_OFFICE + Strings.Left(Conversions.ToString(NewLateBinding.LateGet(oApplication.Application, null, "Version", new object[] { }, null, null, null)), 4) + "\\" + oApplication.ApplicationType.ToString() + "\\Security\\", mDeclarations.VBA_WARNINGS, 1) != mDeclarations.FunctionResult.Failure)
                 {
                     sMessage = "The macro security settings have successfully been changed to 'Enable all macros'";
                     functionReturnValue = mDeclarations.FunctionResult.Success;
@@ -54,7 +54,7 @@ namespace ElraVik
                 string sTempPath = DirectoryPaths.DirectoryPaths.LEAPTempPath;
                 if (string.IsNullOrEmpty(sTempPath))
                     return functionReturnValue;
-                if (mRegistry.SetRegistryValue("HKEY_CURRENT_USER\\Software\\LEAP Legal Software", "PROFILE_TEMP_" + ApplicationSettings.LEAPIntergrationData.CurrentProfileName, sTempPath) == mDeclarations.FunctionResult.Failure)
+                if (mRegistry.SetRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, mDeclarations.REG_KEY_PROFILE_PREFIX + ApplicationSettings.LEAPIntergrationData.CurrentProfileName, sTempPath) == mDeclarations.FunctionResult.Failure)
                     return functionReturnValue;
                 functionReturnValue = mDeclarations.FunctionResult.Success;
             }
@@ -117,15 +117,15 @@ namespace ElraVik
 
         public static string CPUUPTime()
         {
-            if (Operators.CompareString(Strings.Trim(sCUPUpTime), "", false) == 0)
+            if (Operators.CompareString(Strings.Trim(sCPUUpTime), "", false) == 0)
             {
                 using (var oPerformanceCounter = new PerformanceCounter("System", "System UP Time"))
                 {
                     oPerformanceCounter.NextValue();
-                    sCUPUpTime = Conversions.ToString(Math.Round(TimeSpan.FromSeconds(oPerformanceCounter.NextValue()).TotalHours, 2)) + " Hours (" + Conversions.ToString(Math.Round(TimeSpan.FromSeconds(oPerformanceCounter.NextValue()).TotalHours / 24, 2)) + " Days)";
+                    sCPUUpTime = Conversions.ToString(Math.Round(TimeSpan.FromSeconds(oPerformanceCounter.NextValue()).TotalHours, 2)) + " Hours (" + Conversions.ToString(Math.Round(TimeSpan.FromSeconds(oPerformanceCounter.NextValue()).TotalHours / 24, 2)) + " Days)";
                 }
             }
-            return sCUPUpTime;
+            return sCPUUpTime;
         }
 
         // receives: String
@@ -155,7 +155,7 @@ namespace ElraVik
         {
             object[] aAttr;
             System.Reflection.FieldInfo fi = EnumConstant.GetType().GetField(EnumConstant.ToString());
-            aAttr = (object[])fi.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
+            aAttr = fi.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
             if (aAttr.Length > 0)
             {
                 return ((System.ComponentModel.DescriptionAttribute)aAttr[0]).Description;
@@ -220,28 +220,28 @@ namespace ElraVik
             {
                 foreach (var oKeyValuePair in oList)
                 {
-                    var oMatterListViewItem = new ListViewItem();
+                    var oAddinListViewItem = new ListViewItem();
                     // format the name
-                    oMatterListViewItem.Text = oKeyValuePair.Key;
-                    oMatterListViewItem.SubItems.Add(oKeyValuePair.Value);
+                    oAddinListViewItem.Text = oKeyValuePair.Key;
+                    oAddinListViewItem.SubItems.Add(oKeyValuePair.Value);
                     // if a COM add-in is not trusted, make the background of gray
                     if (Operators.CompareString(oKeyValuePair.Value, "False", false) == 0)
-                        oMatterListViewItem.BackColor = Color.LightGray;
+                        oAddinListViewItem.BackColor = Color.LightGray;
                     // mark the critical LI objects
                     if (oKeyValuePair.Key.Contains("LEAP03Automation.dotm") | oKeyValuePair.Key.Contains("LEAP Legal Software"))
                     {
                         if (Operators.CompareString(oKeyValuePair.Value, "False", false) == 0)
                         {
-                            oMatterListViewItem.BackColor = Color.Red;
+                            oAddinListViewItem.BackColor = Color.Red;
                         }
                         else
                         {
-                            oMatterListViewItem.BackColor = Color.LightGreen;
+                            oAddinListViewItem.BackColor = Color.LightGreen;
                         }
-                        oListViewItem = oMatterListViewItem;
+                        oListViewItem = oAddinListViewItem;
                     }
                     // and fill
-                    oListView.Items.Add(oMatterListViewItem);
+                    oListView.Items.Add(oAddinListViewItem);
                 }
                 // scroll to the last critical item
                 if (!Information.IsNothing(oListViewItem))

@@ -27,7 +27,7 @@ namespace ElraVik.DirectoryPaths
                     }
                     else
                     {
-                        sLeapTempPath = FileSystem.CombinePath(Path.GetTempPath(), "LEAP");;
+                        sLeapTempPath = FileSystem.CombinePath(Path.GetTempPath(), "LEAP");
                     }
                 }
                 catch (Exception)

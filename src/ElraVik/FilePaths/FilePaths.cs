@@ -11,7 +11,7 @@ namespace ElraVik.FilePaths
 	{
         public static string LEAPCurrentMattersXML {
 			get {
-				string sFilePath = "'Current Matters XML' does not exist.";
+				string sFilePath = mDeclarations.MSG_CURRENT_MATTERS;
 				try {
 					FileInfo oFileInfo = new FileInfo(FileSystem.CombinePath(DirectoryPaths.DirectoryPaths.LEAPTempPath, "Outlook\\Misc\\CurrentMatters.xml"));
 					if (oFileInfo.Exists) {
@@ -26,10 +26,10 @@ namespace ElraVik.FilePaths
 
 		public static string GetFileVersion(string sFilePath)
 		{
-			string sVersion = "Version information could not be retrieved";
+			string sVersion = mDeclarations.MSG_VERSION_INFO_NOT_RETRIEVED;
 			try {
 				if (!File.Exists(sFilePath)) {
-					sVersion = "The file does not exist";
+					sVersion = mDeclarations.MSG_FILE_DOES_NOT_EXIST;
 					return sVersion;
 				}
 				FileVersionInfo oFileVersion = FileVersionInfo.GetVersionInfo(sFilePath);

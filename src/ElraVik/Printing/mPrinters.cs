@@ -49,7 +49,6 @@ namespace ElraVik.Printing
             mDeclarations.FunctionResult functionReturnValue = mDeclarations.FunctionResult.Failure;
 
             ManagementObjectCollection colInstalledPrinters = default;
-            ManagementObject oInstalledPrinter;
             var oManagementScope = new ManagementScope(ManagementPath.DefaultPath);
             try
             {
@@ -58,9 +57,8 @@ namespace ElraVik.Printing
                 var oManagementSearcher = new ManagementObjectSearcher(oManagementScope, new SelectQuery("select * from Win32_Printer"));
                 colInstalledPrinters = oManagementSearcher.Get();
                 // foreach object in the list
-                foreach (ManagementObject currentOInstalledPrinter in colInstalledPrinters)
+                foreach (ManagementObject oInstalledPrinter in colInstalledPrinters)
                 {
-                    oInstalledPrinter = currentOInstalledPrinter;
                     // compare the value of the object to the name of the printer we are trying to validate
                     if (Operators.CompareString(Strings.UCase(oInstalledPrinter["Name"].ToString()), Strings.UCase(sPrinterName), false) == 0)
                     {
@@ -93,14 +91,14 @@ namespace ElraVik.Printing
             var oManagementScope = new ManagementScope(ManagementPath.DefaultPath);
             oManagementScope.Options.Context.Add("__ProviderArchitecture", mMiscellaneous.GenerateArchitecture());
             oManagementScope.Options.Context.Add("__RequiredArchitecture", true);
-            var obj = new ManagementPath("StdRegProv");
-            var objCtx = new ManagementClass(oManagementScope, obj, null);
-            ManagementBaseObject inParams = objCtx.GetMethodParameters("DeleteKey");
+            var oRegistryProviderPath = new ManagementPath("StdRegProv");
+            var oRegistryProvider = new ManagementClass(oManagementScope, oRegistryProviderPath, null);
+            ManagementBaseObject inParams = oRegistryProvider.GetMethodParameters("DeleteKey");
             try
             {
                 inParams["hDefKey"] = uint.Parse("80000002", System.Globalization.NumberStyles.HexNumber);
                 inParams["sSubKeyName"] = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\LEAP PDF Printer";
-                objCtx.InvokeMethod("DeleteKey", inParams, null);
+                oRegistryProvider.InvokeMethod("DeleteKey", inParams, null);
                 functionReturnValue = mDeclarations.FunctionResult.Success;
             }
             catch (Exception ex)
@@ -110,8 +108,8 @@ namespace ElraVik.Printing
             finally
             {
                 oManagementScope = null;
-                obj = null;
-                objCtx = null;
+                oRegistryProviderPath = null;
+                oRegistryProvider = null;
                 mErrorHandling.WriteDebugInfo("DeleteLEAPPDFPrinterKey: " + functionReturnValue.ToString());
             }
             return functionReturnValue;
@@ -173,14 +171,14 @@ namespace ElraVik.Printing
             var oManagementScope = new ManagementScope(ManagementPath.DefaultPath);
             oManagementScope.Options.Context.Add("__ProviderArchitecture", mMiscellaneous.GenerateArchitecture());
             oManagementScope.Options.Context.Add("__RequiredArchitecture", true);
-            var obj = new ManagementPath("StdRegProv");
-            var objCtx = new ManagementClass(oManagementScope, obj, null);
-            ManagementBaseObject inParams = objCtx.GetMethodParameters("EnumKey");
+            var oRegistryProviderPath = new ManagementPath("StdRegProv");
+            var oRegistryProvider = new ManagementClass(oManagementScope, oRegistryProviderPath, null);
+            ManagementBaseObject inParams = oRegistryProvider.GetMethodParameters("EnumKey");
             try
             {
                 inParams["hDefKey"] = uint.Parse("80000002", System.Globalization.NumberStyles.HexNumber);
-                inParams["sSubKeyName"] = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
-                ManagementBaseObject outParams = objCtx.InvokeMethod("EnumKey", inParams, null);
+                inParams["sSubKeyName"] = mDeclarations.UNINSTALL_UPDATES_32Bit;
+                ManagementBaseObject outParams = oRegistryProvider.InvokeMethod("EnumKey", inParams, null);
                 if (!Information.IsNothing(outParams))
                 {
                     foreach (var sName in (Array)outParams["sNames"])
@@ -199,8 +197,8 @@ namespace ElraVik.Printing
             finally
             {
                 oManagementScope = null;
-                obj = null;
-                objCtx = null;
+                oRegistryProviderPath = null;
+                oRegistryProvider = null;
                 mErrorHandling.WriteDebugInfo("PrinterInstalled: " + bPrinterInstalled.ToString());
             }
             return bPrinterInstalled;

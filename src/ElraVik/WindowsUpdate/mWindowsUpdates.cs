@@ -46,13 +46,13 @@ namespace ElraVik.WindowsUpdate
         {
             Microsoft.Win32.RegistryKey oRegistryKey;
             List<cWindowsUpdate> oRegistryUpdatesList = new List<cWindowsUpdate>();
-            string sRegistryPath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
+            string sRegistryPath = mDeclarations.UNINSTALL_UPDATES_32Bit;
 
             try
             {
                 if (mMiscellaneous.GenerateArchitecture() == SystemArchitecture.Bit64)
                 {
-                    sRegistryPath = "SOFTWARE\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
+                    sRegistryPath = mDeclarations.UNINSTALL_UPDATES_64Bit;
                 }
 
                 oRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(sRegistryPath);

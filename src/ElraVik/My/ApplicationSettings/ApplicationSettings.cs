@@ -89,7 +89,7 @@ namespace ElraVik.My.ApplicationSettings
                 // MS Outlook
                 GetOfficeInstance(cOfficeApplication.OfficeApplication.Outlook);
 
-                ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath = mRegistry.ReturnRegistryValue("HKEY_CURRENT_USER\\Software\\LEAP Legal Software", "TempFilePath", "");
+                ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath = mRegistry.ReturnRegistryValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, "TempFilePath", "");
                 if (System.IO.Directory.Exists(ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath) == false)
                 {
                     mErrorHandling.WriteDebugInfo("The 'LEAP Temp' path does not exist.");
@@ -98,7 +98,7 @@ namespace ElraVik.My.ApplicationSettings
                 // Remove instance if failed to create
                 if (m_oInitaliseErrors.Count > 0)
                 {
-                    Microsoft.VisualBasic.Interaction.MsgBox("LEAP Documents Integration Diagnostics cannot be used because: " + "\n" + string.Join(Environment.NewLine, m_oInitaliseErrors), Microsoft.VisualBasic.MsgBoxStyle.Critical, My.MyProject.Application.Info.CompanyName);
+                    Microsoft.VisualBasic.Interaction.MsgBox(mDeclarations.MSG_DIAGNOSTICS_UNUSABLE + "\n" + string.Join(Environment.NewLine, m_oInitaliseErrors), Microsoft.VisualBasic.MsgBoxStyle.Critical, My.MyProject.Application.Info.CompanyName);
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace ElraVik.My.ApplicationSettings
             {
                 if (oOfficeApplication.InitaliseData(oApplicationType) == mDeclarations.FunctionResult.Failure)
                 {
-                    m_oInitaliseErrors.Add("We could not create an instance of 'Microsoft " + oApplicationType.ToString());
+                    m_oInitaliseErrors.Add(mDeclarations.MSG_MSO_NO_INSTANCE + "'Microsoft " + oApplicationType.ToString());
                 }
                 else
                 {

@@ -71,7 +71,7 @@ namespace ElraVik.My.Registry
             bool bRegistryValueExists = false;
             try
             {
-                object oRegistryValue = MyProject.Computer.Registry.GetValue("HKEY_CURRENT_USER\\Software\\LEAP Legal Software", ApplicationSettings.ApplicationSettings.LEAPIntergrationData.ProfileTempKeyName, null);
+                object oRegistryValue = MyProject.Computer.Registry.GetValue(mDeclarations.REG_PATH_CURRENT_USER_LEAP, ApplicationSettings.ApplicationSettings.LEAPIntergrationData.ProfileTempKeyName, null);
                 if (Information.IsNothing(oRegistryValue))
                     return bRegistryValueExists;
                 bRegistryValueExists = true;
