@@ -499,7 +499,7 @@ namespace ElraVik
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler Value_CheckedChanged = RadioButton1_CheckedChanged;
+				EventHandler Value_CheckedChanged = optEvents_CheckedChanged;
 				if (_optEvents != null)
 				{
 					_optEvents.CheckedChanged -= Value_CheckedChanged;
@@ -538,7 +538,7 @@ namespace ElraVik
 		
 		private panelUpdates m_pnlUpdate;
 		private panelMSWord m_pnlWord;
-		private panelLEAPOfficeOutlookIntegration m_pnLOIntegration;
+		private panelLEAPOfficeOutlookIntegration m_pnlIntegration;
 		private panelMSOutlook m_pnlOutlook;
 		private panelLogging m_pnlLogging;
 		private panelGeneral m_pnlGeneral;
@@ -552,7 +552,7 @@ namespace ElraVik
 			
 			m_pnlUpdate = new panelUpdates();
 			m_pnlWord = new panelMSWord();
-			m_pnLOIntegration = new panelLEAPOfficeOutlookIntegration();
+			m_pnlIntegration = new panelLEAPOfficeOutlookIntegration();
 			m_pnlOutlook = new panelMSOutlook();
 			m_pnlLogging = new panelLogging();
 			m_pnlGeneral = new panelGeneral();
@@ -603,7 +603,7 @@ namespace ElraVik
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlWord);
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlGeneral);
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlLogging);
-				this.SplitContainer1.Panel2.Controls.Add(this.m_pnLOIntegration);
+				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlIntegration);
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlOutlook);
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlDebug);
 				this.SplitContainer1.Panel2.Controls.Add(this.m_pnlEvents);
@@ -654,7 +654,7 @@ namespace ElraVik
 			{
 				this.m_pnlGeneral.Visible = this.optGeneral.Checked;
 				this.m_pnlLogging.Visible = this.optLogging.Checked;
-				this.m_pnLOIntegration.Visible = this.optOfficeIntegration.Checked;
+				this.m_pnlIntegration.Visible = this.optOfficeIntegration.Checked;
 				this.m_pnlOutlook.Visible = this.optOutlook.Checked;
 				this.m_pnlUpdate.Visible = this.optUpdates.Checked;
 				this.m_pnlWord.Visible = this.optWord.Checked;
@@ -707,7 +707,7 @@ namespace ElraVik
 			RadioButtonChanged();
 		}
 		
-		private void RadioButton1_CheckedChanged(object sender, EventArgs e)
+		private void optEvents_CheckedChanged(object sender, EventArgs e)
 		{
 			RadioButtonChanged();
 		}

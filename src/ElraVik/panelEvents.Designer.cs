@@ -38,7 +38,7 @@ namespace ElraVik
             timeHeader.Name = "chTimeGeneratted";
             timeHeader.Text = "Time Generated";
             timeHeader.Width = 150;
-            m_chTimeGeneratted = timeHeader;
+            m_chTimeGenerated = timeHeader;
             var messageHeader = new ColumnHeader();
             messageHeader.Name = "chMessage";
             messageHeader.Text = "Message";
@@ -74,7 +74,7 @@ namespace ElraVik
         private object[] strEvents;
         private ColumnHeader m_chLevel;
         private ColumnHeader m_chSource;
-        private ColumnHeader m_chTimeGeneratted;
+        private ColumnHeader m_chTimeGenerated;
         private ColumnHeader m_chMessage;
         private cListViewColumnSorter lvwColumnSorter;
         //Required by the Windows Form Designer
@@ -755,8 +755,8 @@ namespace ElraVik
         private string BuildQuery()
         {
             bool bRet = false;
-            string strFormat, strTo, sReturn;
-            string strFrom = "";
+            string strFormat, strFromDate, sReturn;
+            string strLevels = "";
             sReturn = "";
             string sWHERE = "";
 
@@ -773,34 +773,34 @@ namespace ElraVik
                 //3 warning
                 //4 Information
                 if ((chkCritical.Checked))
-                    strFrom = "(Level=1";
+                    strLevels = "(Level=1";
                 if ((chkError.Checked))
                 {
-                    if ((Strings.Len(strFrom) == 0))
-                        strFrom = "(Level=2";
+                    if ((Strings.Len(strLevels) == 0))
+                        strLevels = "(Level=2";
                     else
-                        strFrom = strFrom + " or Level=2";
+                        strLevels = strLevels + " or Level=2";
                 }
                 if ((chkWarning.Checked))
                 {
-                    if ((Strings.Len(strFrom) == 0))
-                        strFrom = "(Level =3";
+                    if ((Strings.Len(strLevels) == 0))
+                        strLevels = "(Level =3";
                     else
-                        strFrom = strFrom + " or Level=3";
+                        strLevels = strLevels + " or Level=3";
                 }
                 if ((chkInformation.Checked))
                 {
-                    if ((Strings.Len(strFrom) == 0))
-                        strFrom = strFrom + "(Level =4";
+                    if ((Strings.Len(strLevels) == 0))
+                        strLevels = strLevels + "(Level =4";
                     else
-                        strFrom = strFrom + " or Level=4";
+                        strLevels = strLevels + " or Level=4";
                 }
 
-                if ((Strings.Len(strFrom) != 0))
+                if ((Strings.Len(strLevels) != 0))
                 {
-                    strFrom = strFrom + ")";
+                    strLevels = strLevels + ")";
                 }
-                sReturn = sReturn + strFrom;
+                sReturn = sReturn + strLevels;
                 bRet = true;
             }
 
@@ -810,13 +810,13 @@ namespace ElraVik
                     sWHERE = " and TimeCreated[";
                 else
                     sWHERE = " TimeCreated[";
-                strTo = "'" + Strings.Format(dpFrom.Value, "yyyy-MM-dd") + "T00:00:00.000Z'";
+                strFromDate = "'" + Strings.Format(dpFrom.Value, "yyyy-MM-dd") + "T00:00:00.000Z'";
                 strFormat = "'" + Strings.Format(dpTo.Value, "yyyy-MM-dd") + "T23:59:59.999Z'";
-                sWHERE = sWHERE + "@SystemTime&gt;=" + strTo + " and @SystemTime&lt;=" + strFormat;
+                sWHERE = sWHERE + "@SystemTime&gt;=" + strFromDate + " and @SystemTime&lt;=" + strFormat;
                 sReturn = sReturn + sWHERE + "]";
                 bRet = true;
             }
-            if ((Conversions.ToDouble(Strings.Trim(Conversions.ToString(txtSearch.Text.Length))) != 0))
+            if ((txtSearch.Text.Length != 0))
             {
                 if ((bRet))
                 {
@@ -843,7 +843,7 @@ namespace ElraVik
                 }
                 for (int i = 0, loopTo = Information.UBound(mDeclarations.LEAP_ERROR_SOURCE, 1) - 1; i <= loopTo; i++)
                     strFormat = strFormat + string.Format("@Name='{0}' or ", mDeclarations.LEAP_ERROR_SOURCE[i]);
-                strFormat = strFormat + string.Format("@Name='{0}'", mDeclarations.LEAP_ERROR_SOURCE[Conversions.ToInteger(Information.UBound(mDeclarations.LEAP_ERROR_SOURCE, 1))]);
+                strFormat = strFormat + string.Format("@Name='{0}'", mDeclarations.LEAP_ERROR_SOURCE[Information.UBound(mDeclarations.LEAP_ERROR_SOURCE, 1)]);
                 sReturn = sReturn + sWHERE + strFormat + "]";
             }
             sReturn = sReturn + "]] </Select>";
@@ -854,14 +854,14 @@ namespace ElraVik
 
         private void QueryEventLog(string SearchStr)
         {
-            EventLogQuery objQuery = null;
-            EventLogReader oEvntRadr = null;
+            EventLogQuery oQuery = null;
+            EventLogReader oEventReader = null;
             try
             {
                 SearchStr = "<QueryList> <Query Id=\"0\" Path=\"" + SearchStr + "\">" + BuildQuery() + "</Query></QueryList>";
-                objQuery = new EventLogQuery(cmboLogType.Text, PathType.LogName, SearchStr);
-                oEvntRadr = new EventLogReader(objQuery);
-                AddWindowsUpdatesToListView(oEvntRadr);
+                oQuery = new EventLogQuery(cmboLogType.Text, PathType.LogName, SearchStr);
+                oEventReader = new EventLogReader(oQuery);
+                AddWindowsEventsToListView(oEventReader);
             }
             catch (Exception ex)
             {
@@ -869,10 +869,10 @@ namespace ElraVik
             }
             finally
             {
-                if (oEvntRadr != null)
-                    oEvntRadr.Dispose();
-                oEvntRadr = null;
-                objQuery = null;
+                if (oEventReader != null)
+                    oEventReader.Dispose();
+                oEventReader = null;
+                oQuery = null;
             }
         }
 
@@ -880,10 +880,10 @@ namespace ElraVik
         {
             try
             {
-                XDocument xdKevents = XDocument.Parse(strXMl);
-                XNamespace xNS_Default = xdKevents.Root.GetDefaultNamespace();
-                xdKevents = XDocument.Parse(xdKevents.ToString().Replace(xNS_Default.ToString(), ""));
-                IEnumerable<XElement> xEle = from t in xdKevents.Root.Descendants() where t.Name.LocalName == strElementName select t;
+                XDocument xdEvent = XDocument.Parse(strXMl);
+                XNamespace xNS_Default = xdEvent.Root.GetDefaultNamespace();
+                xdEvent = XDocument.Parse(xdEvent.ToString().Replace(xNS_Default.ToString(), ""));
+                IEnumerable<XElement> xEle = from t in xdEvent.Root.Descendants() where t.Name.LocalName == strElementName select t;
                 if ((Operators.CompareString(strElementName, "TimeCreated", false) == 0 && xEle.FirstOrDefault().HasAttributes))
                 {
                     return xEle.FirstOrDefault().Attributes().FirstOrDefault().Value;
@@ -898,12 +898,12 @@ namespace ElraVik
 
         private string GetEventData(string strXMl, string strElementName)
         {
-            XDocument xdKevents = XDocument.Parse(strXMl);
-            XNamespace xNS_Default = xdKevents.Root.GetDefaultNamespace();
-            xdKevents = XDocument.Parse(xdKevents.ToString().Replace(xNS_Default.ToString(), ""));
+            XDocument xdEvent = XDocument.Parse(strXMl);
+            XNamespace xNS_Default = xdEvent.Root.GetDefaultNamespace();
+            xdEvent = XDocument.Parse(xdEvent.ToString().Replace(xNS_Default.ToString(), ""));
             string sReturn;
             IEnumerable<XElement> xEle;
-            xEle = from t in xdKevents.Elements() select t;
+            xEle = from t in xdEvent.Elements() select t;
             sReturn = "";
             foreach (XElement ele in xEle.Elements())
             {
@@ -931,24 +931,18 @@ namespace ElraVik
             return "";
         }
 
-        private void AddWindowsUpdatesToListView(EventLogReader LogReader)
+        private void AddWindowsEventsToListView(EventLogReader LogReader)
         {
             List<ListViewItem> items = new List<ListViewItem>();
             try
             {
                 EventRecord evtLogs;
-                EventLog loAll;
-                string sFormat;
                 ListViewItem item;
-                System.Globalization.CultureInfo provider;
                 string sXMLdoc, sDesc, sLevel;
-                loAll = new EventLog("Application");
                 evtLogs = LogReader.ReadEvent();
                 item = new ListViewItem();
                 sDesc = "";
                 sXMLdoc = "";
-                sFormat = "ddd dd MMM yyyy h:mm tt zzz";
-                provider = System.Globalization.CultureInfo.InvariantCulture;
                 txtDetail.Clear();
                 lvwColumnSorter = new cListViewColumnSorter();
                 lvWindowsEvents.ListViewItemSorter = lvwColumnSorter;
@@ -998,7 +992,7 @@ namespace ElraVik
                 var columns = lvWindowsEvents.Columns;
                 columns.Add(m_chLevel);
                 columns.Add(m_chSource);
-                columns.Add(m_chTimeGeneratted);
+                columns.Add(m_chTimeGenerated);
                 columns.Add(m_chMessage);
                 cmboLogType.Items.Clear();
                 cmboLogType.Items.AddRange(sLogTypes);
@@ -1041,7 +1035,7 @@ namespace ElraVik
 
         private void txtSearch_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Return | e.KeyCode == Keys.Return) && this.loaded == true)
+            if (e.KeyCode == Keys.Return && this.loaded == true)
             {
                 QueryEventLog("");
             }

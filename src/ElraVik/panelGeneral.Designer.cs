@@ -53,7 +53,7 @@ namespace ElraVik
 			// lblOperatingSystem
 			// 
 			this.lblOperatingSystem.AutoSize = true;
-			this.lblOperatingSystem.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblOperatingSystem.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblOperatingSystem.Location = new System.Drawing.Point(210, 115);
 			this.lblOperatingSystem.Name = "lblOperatingSystem";
 			this.lblOperatingSystem.Size = new System.Drawing.Size(0, 13);
@@ -62,7 +62,7 @@ namespace ElraVik
 			// lblLeapDocumentsVersion
 			// 
 			this.lblLeapDocumentsVersion.AutoSize = true;
-			this.lblLeapDocumentsVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblLeapDocumentsVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblLeapDocumentsVersion.Location = new System.Drawing.Point(210, 216);
 			this.lblLeapDocumentsVersion.Name = "lblLeapDocumentsVersion";
 			this.lblLeapDocumentsVersion.Size = new System.Drawing.Size(0, 13);
@@ -72,7 +72,7 @@ namespace ElraVik
 			// 
 			this.Label2.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 			this.Label2.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label2.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.Label2.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.Label2.Location = new System.Drawing.Point(14, 185);
 			this.Label2.Name = "Label2";
 			this.Label2.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -85,7 +85,7 @@ namespace ElraVik
 			// 
 			this.Label1.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
 			this.Label1.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label1.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.Label1.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.Label1.Location = new System.Drawing.Point(14, 80);
 			this.Label1.Name = "Label1";
 			this.Label1.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -97,7 +97,7 @@ namespace ElraVik
 			// lblOperatingSys
 			// 
 			this.lblOperatingSys.AutoSize = true;
-			this.lblOperatingSys.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblOperatingSys.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblOperatingSys.Location = new System.Drawing.Point(25, 115);
 			this.lblOperatingSys.Name = "lblOperatingSys";
 			this.lblOperatingSys.Size = new System.Drawing.Size(101, 13);
@@ -107,7 +107,7 @@ namespace ElraVik
 			// lblLeapDocsVersion
 			// 
 			this.lblLeapDocsVersion.AutoSize = true;
-			this.lblLeapDocsVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblLeapDocsVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblLeapDocsVersion.Location = new System.Drawing.Point(25, 216);
 			this.lblLeapDocsVersion.Name = "lblLeapDocsVersion";
 			this.lblLeapDocsVersion.Size = new System.Drawing.Size(137, 13);
@@ -117,7 +117,7 @@ namespace ElraVik
 			// lblTitle
 			// 
 			this.lblTitle.AutoSize = true;
-			this.lblTitle.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblTitle.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblTitle.Location = new System.Drawing.Point(86, 34);
 			this.lblTitle.Name = "lblTitle";
 			this.lblTitle.Size = new System.Drawing.Size(296, 17);
@@ -127,7 +127,7 @@ namespace ElraVik
 			// lblLeaptemp
 			// 
 			this.lblLeaptemp.AutoSize = true;
-			this.lblLeaptemp.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblLeaptemp.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblLeaptemp.Location = new System.Drawing.Point(25, 138);
 			this.lblLeaptemp.Name = "lblLeaptemp";
 			this.lblLeaptemp.Size = new System.Drawing.Size(90, 13);
@@ -137,7 +137,7 @@ namespace ElraVik
 			// llLEAPTempPath
 			// 
 			this.llLEAPTempPath.AutoSize = true;
-			this.llLEAPTempPath.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.llLEAPTempPath.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.llLEAPTempPath.Location = new System.Drawing.Point(210, 138);
 			this.llLEAPTempPath.Name = "llLEAPTempPath";
 			this.llLEAPTempPath.Size = new System.Drawing.Size(0, 13);
@@ -165,7 +165,7 @@ namespace ElraVik
 			// lblCPUTime
 			// 
 			this.lblCPUTime.AutoSize = true;
-			this.lblCPUTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lblCPUTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lblCPUTime.Location = new System.Drawing.Point(210, 160);
 			this.lblCPUTime.Name = "lblCPUTime";
 			this.lblCPUTime.Size = new System.Drawing.Size(0, 13);
@@ -174,7 +174,7 @@ namespace ElraVik
 			// lbCPUUpTime
 			// 
 			this.lbCPUUpTime.AutoSize = true;
-			this.lbCPUUpTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , Conversions.ToByte("0"));
+			this.lbCPUUpTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point , ((byte)(0)));
 			this.lbCPUUpTime.Location = new System.Drawing.Point(25, 160);
 			this.lbCPUUpTime.Name = "lbCPUUpTime";
 			this.lbCPUUpTime.Size = new System.Drawing.Size(75, 13);

@@ -30,10 +30,10 @@ namespace ElraVik
 				llLEAPTempPath.Text = ElraVik.DirectoryPaths.DirectoryPaths.LEAPTempPath;
 
 				if (!Directory.Exists(DirectoryPaths.DirectoryPaths.LEAPTempPath)) {
-					pbTempPath.Image = (Image)ElraVik.My.Resources.Images.Cancel;
+					pbTempPath.Image = ElraVik.My.Resources.Images.Cancel;
 					pbTempPath.Enabled = true;
 				} else {
-					pbTempPath.Image = (Image)ElraVik.My.Resources.Images.OK;
+					pbTempPath.Image = ElraVik.My.Resources.Images.OK;
 					pbTempPath.Enabled = false;
 				}
 
@@ -44,7 +44,6 @@ namespace ElraVik
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				var generalException = ex;
 				throw;
 			}
 		}
@@ -68,8 +67,7 @@ namespace ElraVik
 				}
 			} catch (Exception ex) {
 				ProjectData.SetProjectError(ex);
-				var generalException = ex;
-				mErrorHandling.ErrorHandler(generalException, true);
+				mErrorHandling.ErrorHandler(ex, true);
 				ProjectData.ClearProjectError();
 			}
 		}

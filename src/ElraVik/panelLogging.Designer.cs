@@ -51,7 +51,7 @@ namespace ElraVik
 			//
 			this.Label24.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.Label24.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label24.Location = new System.Drawing.Point(14, 80);
 			this.Label24.Name = "Label24";
 			this.Label24.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -63,7 +63,7 @@ namespace ElraVik
 			//lblLength
 			//
 			this.lblLength.AutoSize = true;
-			this.lblLength.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblLength.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblLength.Location = new System.Drawing.Point(25, 118);
 			this.lblLength.Name = "lblLength";
 			this.lblLength.Size = new System.Drawing.Size(137, 13);
@@ -72,7 +72,7 @@ namespace ElraVik
 			//
 			//nudLength
 			//
-			this.nudLength.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.nudLength.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.nudLength.Location = new System.Drawing.Point(210, 115);
 			this.nudLength.Name = "nudLength";
 			this.nudLength.Maximum = new decimal(new int[] { 365, 0, 0, 0 });
@@ -82,7 +82,7 @@ namespace ElraVik
 			//lblLengthNote
 			//
 			this.lblLengthNote.AutoSize = true;
-			this.lblLengthNote.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblLengthNote.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblLengthNote.Location = new System.Drawing.Point(280, 118);
 			this.lblLengthNote.Name = "lblLengthNote";
 			this.lblLengthNote.Size = new System.Drawing.Size(139, 13);
@@ -92,7 +92,7 @@ namespace ElraVik
 			//lblFrequency
 			//
 			this.lblFrequency.AutoSize = true;
-			this.lblFrequency.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblFrequency.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblFrequency.Location = new System.Drawing.Point(25, 148);
 			this.lblFrequency.Name = "lblFrequency";
 			this.lblFrequency.Size = new System.Drawing.Size(62, 13);
@@ -102,7 +102,7 @@ namespace ElraVik
 			//cboFrequency
 			//
 			this.cboFrequency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboFrequency.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.cboFrequency.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.cboFrequency.Location = new System.Drawing.Point(210, 145);
 			this.cboFrequency.Name = "cboFrequency";
 			this.cboFrequency.Size = new System.Drawing.Size(160, 21);
@@ -111,7 +111,7 @@ namespace ElraVik
 			//lblEmailTime
 			//
 			this.lblEmailTime.AutoSize = true;
-			this.lblEmailTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblEmailTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblEmailTime.Location = new System.Drawing.Point(25, 178);
 			this.lblEmailTime.Name = "lblEmailTime";
 			this.lblEmailTime.Size = new System.Drawing.Size(104, 13);
@@ -121,7 +121,7 @@ namespace ElraVik
 			//dtpEmailTime
 			//
 			this.dtpEmailTime.CustomFormat = "HH:mm";
-			this.dtpEmailTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.dtpEmailTime.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.dtpEmailTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.dtpEmailTime.Location = new System.Drawing.Point(210, 175);
 			this.dtpEmailTime.Name = "dtpEmailTime";
@@ -134,7 +134,7 @@ namespace ElraVik
 			//lblCherwellID
 			//
 			this.lblCherwellID.AutoSize = true;
-			this.lblCherwellID.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblCherwellID.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblCherwellID.Location = new System.Drawing.Point(25, 208);
 			this.lblCherwellID.Name = "lblCherwellID";
 			this.lblCherwellID.Size = new System.Drawing.Size(133, 13);
@@ -143,7 +143,7 @@ namespace ElraVik
 			//
 			//txtCherwellID
 			//
-			this.txtCherwellID.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.txtCherwellID.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtCherwellID.Location = new System.Drawing.Point(210, 205);
 			this.txtCherwellID.Name = "txtCherwellID";
 			this.txtCherwellID.Size = new System.Drawing.Size(160, 22);
@@ -151,7 +151,7 @@ namespace ElraVik
 			//
 			//btnStartLogging
 			//
-			this.btnStartLogging.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.btnStartLogging.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnStartLogging.Location = new System.Drawing.Point(210, 245);
 			this.btnStartLogging.Name = "btnStartLogging";
 			this.btnStartLogging.Size = new System.Drawing.Size(151, 32);
@@ -162,7 +162,7 @@ namespace ElraVik
 			//Label25
 			//
 			this.Label25.AutoSize = true;
-			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label25.Location = new System.Drawing.Point(86, 34);
 			this.Label25.Name = "Label25";
 			this.Label25.Size = new System.Drawing.Size(94, 17);

@@ -78,7 +78,7 @@ namespace ElraVik
 			//lblOutlookServicePack
 			//
 			this.lblOutlookServicePack.AutoSize = true;
-			this.lblOutlookServicePack.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblOutlookServicePack.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblOutlookServicePack.Location = new System.Drawing.Point(210, 137);
 			this.lblOutlookServicePack.Name = "lblOutlookServicePack";
 			this.lblOutlookServicePack.Size = new System.Drawing.Size(0, 13);
@@ -87,7 +87,7 @@ namespace ElraVik
 			//lblOutlookVersion
 			//
 			this.lblOutlookVersion.AutoSize = true;
-			this.lblOutlookVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblOutlookVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblOutlookVersion.Location = new System.Drawing.Point(210, 117);
 			this.lblOutlookVersion.Name = "lblOutlookVersion";
 			this.lblOutlookVersion.Size = new System.Drawing.Size(0, 13);
@@ -108,7 +108,7 @@ namespace ElraVik
 			this.Label12.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.Label12.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label12.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label12.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label12.Location = new System.Drawing.Point(14, 182);
 			this.Label12.Name = "Label12";
 			this.Label12.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -120,7 +120,7 @@ namespace ElraVik
 			//Label15
 			//
 			this.Label15.AutoSize = true;
-			this.Label15.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label15.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label15.Location = new System.Drawing.Point(25, 137);
 			this.Label15.Name = "Label15";
 			this.Label15.Size = new System.Drawing.Size(71, 13);
@@ -130,7 +130,7 @@ namespace ElraVik
 			//Label16
 			//
 			this.Label16.AutoSize = true;
-			this.Label16.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label16.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label16.Location = new System.Drawing.Point(25, 118);
 			this.Label16.Name = "Label16";
 			this.Label16.Size = new System.Drawing.Size(49, 13);
@@ -142,7 +142,7 @@ namespace ElraVik
 			this.lvOutlookAddins.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
-			this.lvOutlookAddins.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lvOutlookAddins.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lvOutlookAddins.FullRowSelect = true;
 			this.lvOutlookAddins.GridLines = true;
 			this.lvOutlookAddins.HideSelection = false;
@@ -158,7 +158,7 @@ namespace ElraVik
 			//Label17
 			//
 			this.Label17.AutoSize = true;
-			this.Label17.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label17.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label17.Location = new System.Drawing.Point(25, 216);
 			this.Label17.Name = "Label17";
 			this.Label17.Size = new System.Drawing.Size(79, 13);
@@ -170,7 +170,7 @@ namespace ElraVik
 			this.Label24.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.Label24.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label24.Location = new System.Drawing.Point(14, 80);
 			this.Label24.Name = "Label24";
 			this.Label24.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -182,7 +182,7 @@ namespace ElraVik
 			//Label25
 			//
 			this.Label25.AutoSize = true;
-			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label25.Location = new System.Drawing.Point(86, 34);
 			this.Label25.Name = "Label25";
 			this.Label25.Size = new System.Drawing.Size(185, 17);
@@ -202,7 +202,7 @@ namespace ElraVik
 			//lblpstFileLocation
 			//
 			this.lblpstFileLocation.AutoSize = true;
-			this.lblpstFileLocation.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblpstFileLocation.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblpstFileLocation.Location = new System.Drawing.Point(210, 159);
 			this.lblpstFileLocation.Name = "lblpstFileLocation";
 			this.lblpstFileLocation.Size = new System.Drawing.Size(0, 13);
@@ -211,7 +211,7 @@ namespace ElraVik
 			//lblPst
 			//
 			this.lblPst.AutoSize = true;
-			this.lblPst.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblPst.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblPst.Location = new System.Drawing.Point(25, 159);
 			this.lblPst.Name = "lblPst";
 			this.lblPst.Size = new System.Drawing.Size(95, 13);
@@ -337,7 +337,7 @@ namespace ElraVik
 		#region Additional Code
 		private System.Windows.Forms.ColumnHeader m_chOutlookAddinName;
 		private System.Windows.Forms.ColumnHeader m_chOutlookAddinLoaded;
-		private cListViewColumnSorter lvwColumnSorter2;
+		private cListViewColumnSorter lvwColumnSorter;
 
 		public panelMSOutlook() : base()
 		{
@@ -358,8 +358,8 @@ namespace ElraVik
 			try {
 				pbOutlook.Image = ElraVik.My.Resources.Images.Cancel;
 				mMiscellaneous.InitializeListViews(lvOutlookAddins, m_chOutlookAddinName, m_chOutlookAddinLoaded);
-				lvwColumnSorter2 = new cListViewColumnSorter();
-				this.lvOutlookAddins.ListViewItemSorter = lvwColumnSorter2;
+				lvwColumnSorter = new cListViewColumnSorter();
+				this.lvOutlookAddins.ListViewItemSorter = lvwColumnSorter;
 				SetMicrosoftOutlookInformation();
 			} catch (Exception ex) {
 				mErrorHandling.ErrorHandler(ex, true);

@@ -55,7 +55,7 @@ namespace ElraVik
 			//lblWordVersion
 			//
 			this.lblWordVersion.AutoSize = true;
-			this.lblWordVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblWordVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblWordVersion.Location = new System.Drawing.Point(210, 117);
 			this.lblWordVersion.Name = "lblWordVersion";
 			this.lblWordVersion.Size = new System.Drawing.Size(0, 13);
@@ -64,7 +64,7 @@ namespace ElraVik
 			//lblWordServicePack
 			//
 			this.lblWordServicePack.AutoSize = true;
-			this.lblWordServicePack.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblWordServicePack.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblWordServicePack.Location = new System.Drawing.Point(210, 137);
 			this.lblWordServicePack.Name = "lblWordServicePack";
 			this.lblWordServicePack.Size = new System.Drawing.Size(0, 13);
@@ -73,7 +73,7 @@ namespace ElraVik
 			//lblStartupPath
 			//
 			this.lblStartupPath.AutoSize = true;
-			this.lblStartupPath.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblStartupPath.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblStartupPath.Location = new System.Drawing.Point(210, 157);
 			this.lblStartupPath.Name = "lblStartupPath";
 			this.lblStartupPath.Size = new System.Drawing.Size(0, 13);
@@ -82,7 +82,7 @@ namespace ElraVik
 			//lblMacroSecurity
 			//
 			this.lblMacroSecurity.AutoSize = true;
-			this.lblMacroSecurity.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblMacroSecurity.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblMacroSecurity.Location = new System.Drawing.Point(210, 177);
 			this.lblMacroSecurity.Name = "lblMacroSecurity";
 			this.lblMacroSecurity.Size = new System.Drawing.Size(0, 13);
@@ -91,7 +91,7 @@ namespace ElraVik
 			//llFixMacroSecurity
 			//
 			this.llFixMacroSecurity.AutoSize = true;
-			this.llFixMacroSecurity.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.llFixMacroSecurity.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.llFixMacroSecurity.Location = new System.Drawing.Point(210, 195);
 			this.llFixMacroSecurity.Name = "llFixMacroSecurity";
 			this.llFixMacroSecurity.Size = new System.Drawing.Size(95, 13);
@@ -102,7 +102,7 @@ namespace ElraVik
 			//lblAddinVersion
 			//
 			this.lblAddinVersion.AutoSize = true;
-			this.lblAddinVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblAddinVersion.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblAddinVersion.Location = new System.Drawing.Point(210, 215);
 			this.lblAddinVersion.Name = "lblAddinVersion";
 			this.lblAddinVersion.Size = new System.Drawing.Size(0, 13);
@@ -122,7 +122,7 @@ namespace ElraVik
 			//
 			this.Label12.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.Label12.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label12.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label12.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label12.Location = new System.Drawing.Point(14, 242);
 			this.Label12.Name = "Label12";
 			this.Label12.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -134,7 +134,7 @@ namespace ElraVik
 			//Label15
 			//
 			this.Label15.AutoSize = true;
-			this.Label15.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label15.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label15.Location = new System.Drawing.Point(25, 137);
 			this.Label15.Name = "Label15";
 			this.Label15.Size = new System.Drawing.Size(71, 13);
@@ -144,7 +144,7 @@ namespace ElraVik
 			//Label16
 			//
 			this.Label16.AutoSize = true;
-			this.Label16.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label16.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label16.Location = new System.Drawing.Point(25, 118);
 			this.Label16.Name = "Label16";
 			this.Label16.Size = new System.Drawing.Size(49, 13);
@@ -154,7 +154,7 @@ namespace ElraVik
 			//lblStartup
 			//
 			this.lblStartup.AutoSize = true;
-			this.lblStartup.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblStartup.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblStartup.Location = new System.Drawing.Point(25, 157);
 			this.lblStartup.Name = "lblStartup";
 			this.lblStartup.Size = new System.Drawing.Size(73, 13);
@@ -164,7 +164,7 @@ namespace ElraVik
 			//lblMacro
 			//
 			this.lblMacro.AutoSize = true;
-			this.lblMacro.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblMacro.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblMacro.Location = new System.Drawing.Point(25, 177);
 			this.lblMacro.Name = "lblMacro";
 			this.lblMacro.Size = new System.Drawing.Size(88, 13);
@@ -174,7 +174,7 @@ namespace ElraVik
 			//lblAddin
 			//
 			this.lblAddin.AutoSize = true;
-			this.lblAddin.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lblAddin.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblAddin.Location = new System.Drawing.Point(25, 215);
 			this.lblAddin.Name = "lblAddin";
 			this.lblAddin.Size = new System.Drawing.Size(133, 13);
@@ -184,7 +184,7 @@ namespace ElraVik
 			//lvWordAddins
 			//
 			this.lvWordAddins.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.lvWordAddins.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.lvWordAddins.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lvWordAddins.FullRowSelect = true;
 			this.lvWordAddins.GridLines = true;
 			this.lvWordAddins.HideSelection = false;
@@ -199,7 +199,7 @@ namespace ElraVik
 			//Label17
 			//
 			this.Label17.AutoSize = true;
-			this.Label17.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label17.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label17.Location = new System.Drawing.Point(25, 276);
 			this.Label17.Name = "Label17";
 			this.Label17.Size = new System.Drawing.Size(79, 13);
@@ -210,7 +210,7 @@ namespace ElraVik
 			//
 			this.Label24.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.Label24.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label24.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label24.Location = new System.Drawing.Point(14, 80);
 			this.Label24.Name = "Label24";
 			this.Label24.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
@@ -222,7 +222,7 @@ namespace ElraVik
 			//Label25
 			//
 			this.Label25.AutoSize = true;
-			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(0));
+			this.Label25.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Label25.Location = new System.Drawing.Point(86, 34);
 			this.Label25.Name = "Label25";
 			this.Label25.Size = new System.Drawing.Size(175, 17);

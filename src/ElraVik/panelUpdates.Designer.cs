@@ -194,7 +194,7 @@ namespace ElraVik
             set
             {
                 EventHandler eventHandler = lvWindowsUpdates_DoubleClick;
-                ColumnClickEventHandler columnClickEventHandler = lvWindowsUpdates_ColumnClick1;
+                ColumnClickEventHandler columnClickEventHandler = lvWindowsUpdates_ColumnClick;
                 if (_lvWindowsUpdates is not null)
                 {
                     _lvWindowsUpdates.DoubleClick -= eventHandler;
@@ -630,7 +630,7 @@ namespace ElraVik
         /// <param name="sender"></param>
         /// <param name="e"></param>
         /// <remarks></remarks>
-        private void lvWindowsUpdates_ColumnClick1(object sender, ColumnClickEventArgs e)
+        private void lvWindowsUpdates_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             mMiscellaneous.SortListView(lvWindowsUpdates, e);
         }
@@ -752,10 +752,10 @@ namespace ElraVik
                     return retval;
                 }
 
-                var withBlock = lvWindowsUpdates.Groups.Cast<ListViewGroup>().Where(oRecord => oRecord.Name == sDisplayName).FirstOrDefault();
-                if (!Information.IsNothing(withBlock))
+                var oExistingGroup = lvWindowsUpdates.Groups.Cast<ListViewGroup>().Where(oRecord => oRecord.Name == sDisplayName).FirstOrDefault();
+                if (!Information.IsNothing(oExistingGroup))
                 {
-                    return withBlock;
+                    return oExistingGroup;
                 }
 
                 retval.Header = sDisplayName;
